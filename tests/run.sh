@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, runs every test under Mono in a virtual X screen,
+# and ends with the line "N passed, N failed".
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build DORDANOR.Tests.csproj -nologo -v q -clp:ErrorsOnly
+out=bin/Debug/net48
+export MONO_IOMAP=all
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$out/nunit3-console.exe" "$out/DORDANOR.Tests.dll" \
+    --inprocess --noheader --work="$out" --result=TestResult.xml "$@" || true
+python3 - "$out/TestResult.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+run = ET.parse(sys.argv[1]).getroot()
+passed, failed = int(run.get("passed")), int(run.get("failed"))
+print(f"{passed} passed, {failed} failed")
+sys.exit(1 if failed or not passed else 0)
+PY
