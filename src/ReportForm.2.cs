@@ -8,7 +8,6 @@ using Microsoft.Reporting.WinForms;
 using System.IO.Ports;
 
 
-using DLX;
 using System.Drawing.Imaging;
 
 namespace DORDANOR

@@ -58,10 +58,6 @@ namespace DORDANOR {
         private System.Windows.Forms.DataGridViewTextBoxColumn text3DataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewTextBoxColumn text4DataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewTextBoxColumn coFIDDataGridViewTextBoxColumn3;
-        /// <summary>
-        /// 儲存用的StockItemSave_Filter的Filter條件
-        /// </summary>
-        private string StockItemSave_Filter;
 
         /// <summary>
         /// Lets staff choose which sales-record (left list) columns are shown, then saves the
