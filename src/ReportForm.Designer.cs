@@ -479,8 +479,6 @@ namespace DORDANOR
             // 
             this.unitBindingSource.DataSource = this.dordanorDataSet;
             this.unitBindingSource.DataMember = "Unit";
-            this.gIDDataGridViewTextBoxColumn2.DataPropertyName = "GID";
-            this.nameDataGridViewTextBoxColumn.DataPropertyName = "Name";
             // 
             // sGroupDataGridView
             // 
@@ -495,14 +493,8 @@ namespace DORDANOR
             this.sGroupDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sGroupDataGridView.Name = "sGroupDataGridView";
             this.sGroupDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.sGroupDataGridView_DataError);
-            this.mACDataGridViewTextBoxColumn1.DataPropertyName = "MAC";
-            this.mACDataGridViewTextBoxColumn1.HeaderText = "MAC";
-            this.nameDataGridViewTextBoxColumn1.DataPropertyName = "Name";
-            this.gIDDataGridViewComboBoxColumn1.DataPropertyName = "GID";
-            this.gIDDataGridViewComboBoxColumn1.DataSource = this.sGroupBindingSource2;
-            this.gIDDataGridViewComboBoxColumn1.DisplayMember = "Name";
-            this.gIDDataGridViewComboBoxColumn1.ValueMember = "GID";
-            this.gIDDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.gIDDataGridViewTextBoxColumn2.DataPropertyName = "GID";
+            this.nameDataGridViewTextBoxColumn.DataPropertyName = "Name";
             // 
             // tableDataGridView
             // 
@@ -519,10 +511,14 @@ namespace DORDANOR
             this.tableDataGridView.Name = "tableDataGridView";
             this.tableDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.tableDataGridView_DataError);
             this.tableDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.tableDataGridView_CellDoubleClick);
-            this.fIDDataGridViewTextBoxColumn1.DataPropertyName = "FID";
-            this.fIDDataGridViewTextBoxColumn1.HeaderText = "FID";
-            this.dateTimeDataGridViewTextBoxColumn1.DataPropertyName = "DateTime";
-            this.salesmanDataGridViewTextBoxColumn1.DataPropertyName = "Salesman";
+            this.mACDataGridViewTextBoxColumn1.DataPropertyName = "MAC";
+            this.mACDataGridViewTextBoxColumn1.HeaderText = "MAC";
+            this.nameDataGridViewTextBoxColumn1.DataPropertyName = "Name";
+            this.gIDDataGridViewComboBoxColumn1.DataPropertyName = "GID";
+            this.gIDDataGridViewComboBoxColumn1.DataSource = this.sGroupBindingSource2;
+            this.gIDDataGridViewComboBoxColumn1.DisplayMember = "Name";
+            this.gIDDataGridViewComboBoxColumn1.ValueMember = "GID";
+            this.gIDDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             // 
             // reportDataGridView
             // 
@@ -538,33 +534,10 @@ namespace DORDANOR
             this.reportDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.reportDataGridView.Name = "reportDataGridView";
             this.reportDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.reportDataGridView_DataError);
-            this.subIDDataGridViewTextBoxColumn1.DataPropertyName = "SubID";
-            this.typeDataGridViewComboBoxColumn1.DataPropertyName = "Type";
-            this.typeDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.pLUDataGridViewTextBoxColumn1.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn1.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn1.DataSource = this.pLUBindingSource;
-            this.pLUDataGridViewComboBoxColumn1.DisplayMember = "Name";
-            this.pLUDataGridViewComboBoxColumn1.ValueMember = "PLUID";
-            this.pLUDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.unitDataGridViewTextBoxColumn1.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn1.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn1.DataSource = this.unitBindingSource;
-            this.unitDataGridViewComboBoxColumn1.DisplayMember = "Name";
-            this.unitDataGridViewComboBoxColumn1.ValueMember = "UnitID";
-            this.unitDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.amountDataGridViewTextBoxColumn1.DataPropertyName = "Amount";
-            this.unitPriceDataGridViewTextBoxColumn1.DataPropertyName = "UnitPrice";
-            this.priceDataGridViewTextBoxColumn1.DataPropertyName = "Price";
-            this.costDataGridViewTextBoxColumn1.DataPropertyName = "Cost";
-            this.taxDataGridViewTextBoxColumn1.DataPropertyName = "Tax";
-            this.classDataGridViewTextBoxColumn1.DataPropertyName = "Class";
-            this.deptDataGridViewTextBoxColumn1.DataPropertyName = "Dept";
-            this.text1Column1.DataPropertyName = "Text1";
-            this.text2Column1.DataPropertyName = "Text2";
-            this.text3Column1.DataPropertyName = "Text3";
-            this.text4Column1.DataPropertyName = "Text4";
-            this.coFIDDataGridViewTextBoxColumn1.DataPropertyName = "CoFID";
+            this.fIDDataGridViewTextBoxColumn1.DataPropertyName = "FID";
+            this.fIDDataGridViewTextBoxColumn1.HeaderText = "FID";
+            this.dateTimeDataGridViewTextBoxColumn1.DataPropertyName = "DateTime";
+            this.salesmanDataGridViewTextBoxColumn1.DataPropertyName = "Salesman";
             // 
             // reportItemDataGridView
             // 
@@ -595,26 +568,33 @@ namespace DORDANOR
             this.reportItemDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.reportItemDataGridView.Name = "reportItemDataGridView";
             this.reportItemDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.reportItemDataGridView_DataError);
-            this.dateTimeDataGridViewTextBoxColumn2.DataPropertyName = "DateTime";
-            this.fIDDataGridViewTextBoxColumn2.DataPropertyName = "FID";
-            this.TypeDataGridViewTextBoxColumn2.DataPropertyName = "Type";
-            this.typeDataGridViewComboBoxColumn2.DataPropertyName = "Type";
-            this.typeDataGridViewComboBoxColumn2.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.pLUDataGridViewTextBoxColumn2.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn2.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn2.DataSource = this.pLUBindingSource;
-            this.pLUDataGridViewComboBoxColumn2.DisplayMember = "Name";
-            this.pLUDataGridViewComboBoxColumn2.ValueMember = "PLUID";
-            this.pLUDataGridViewComboBoxColumn2.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.unitDataGridViewTextBoxColumn2.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn2.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn2.DataSource = this.unitBindingSource;
-            this.unitDataGridViewComboBoxColumn2.DisplayMember = "Name";
-            this.unitDataGridViewComboBoxColumn2.ValueMember = "UnitID";
-            this.unitDataGridViewComboBoxColumn2.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.amountDataGridViewTextBoxColumn2.DataPropertyName = "Amount";
-            this.unitPriceDataGridViewTextBoxColumn2.DataPropertyName = "UnitPrice";
-            this.priceDataGridViewTextBoxColumn2.DataPropertyName = "Price";
+            this.subIDDataGridViewTextBoxColumn1.DataPropertyName = "SubID";
+            this.typeDataGridViewComboBoxColumn1.DataPropertyName = "Type";
+            this.typeDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.pLUDataGridViewTextBoxColumn1.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn1.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn1.DataSource = this.pLUBindingSource;
+            this.pLUDataGridViewComboBoxColumn1.DisplayMember = "Name";
+            this.pLUDataGridViewComboBoxColumn1.ValueMember = "PLUID";
+            this.pLUDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.unitDataGridViewTextBoxColumn1.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn1.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn1.DataSource = this.unitBindingSource;
+            this.unitDataGridViewComboBoxColumn1.DisplayMember = "Name";
+            this.unitDataGridViewComboBoxColumn1.ValueMember = "UnitID";
+            this.unitDataGridViewComboBoxColumn1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.amountDataGridViewTextBoxColumn1.DataPropertyName = "Amount";
+            this.unitPriceDataGridViewTextBoxColumn1.DataPropertyName = "UnitPrice";
+            this.priceDataGridViewTextBoxColumn1.DataPropertyName = "Price";
+            this.costDataGridViewTextBoxColumn1.DataPropertyName = "Cost";
+            this.taxDataGridViewTextBoxColumn1.DataPropertyName = "Tax";
+            this.classDataGridViewTextBoxColumn1.DataPropertyName = "Class";
+            this.deptDataGridViewTextBoxColumn1.DataPropertyName = "Dept";
+            this.text1Column1.DataPropertyName = "Text1";
+            this.text2Column1.DataPropertyName = "Text2";
+            this.text3Column1.DataPropertyName = "Text3";
+            this.text4Column1.DataPropertyName = "Text4";
+            this.coFIDDataGridViewTextBoxColumn1.DataPropertyName = "CoFID";
             // 
             // stockDataGridView
             // 
@@ -638,6 +618,55 @@ namespace DORDANOR
             this.stockDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.stockDataGridView.Name = "stockDataGridView";
             this.stockDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.stockDataGridView_DataError);
+            this.dateTimeDataGridViewTextBoxColumn2.DataPropertyName = "DateTime";
+            this.fIDDataGridViewTextBoxColumn2.DataPropertyName = "FID";
+            this.TypeDataGridViewTextBoxColumn2.DataPropertyName = "Type";
+            this.typeDataGridViewComboBoxColumn2.DataPropertyName = "Type";
+            this.typeDataGridViewComboBoxColumn2.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.pLUDataGridViewTextBoxColumn2.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn2.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn2.DataSource = this.pLUBindingSource;
+            this.pLUDataGridViewComboBoxColumn2.DisplayMember = "Name";
+            this.pLUDataGridViewComboBoxColumn2.ValueMember = "PLUID";
+            this.pLUDataGridViewComboBoxColumn2.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.unitDataGridViewTextBoxColumn2.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn2.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn2.DataSource = this.unitBindingSource;
+            this.unitDataGridViewComboBoxColumn2.DisplayMember = "Name";
+            this.unitDataGridViewComboBoxColumn2.ValueMember = "UnitID";
+            this.unitDataGridViewComboBoxColumn2.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.amountDataGridViewTextBoxColumn2.DataPropertyName = "Amount";
+            this.unitPriceDataGridViewTextBoxColumn2.DataPropertyName = "UnitPrice";
+            this.priceDataGridViewTextBoxColumn2.DataPropertyName = "Price";
+            // 
+            // stockItemDataGridView
+            // 
+            this.stockItemDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.pLUDataGridViewTextBoxColumn2_1,
+            this.pLUDataGridViewComboBoxColumn2_1,
+            this.unitDataGridViewTextBoxColumn2_1,
+            this.unitDataGridViewComboBoxColumn2_1,
+            this.amountDataGridViewTextBoxColumn2_1,
+            this.amountSPDataGridViewTextBoxColumn2,
+            this.unitSPDataGridViewTextBoxColumn2,
+            this.unitSPDataGridViewComboBoxColumn2,
+            this.inAmountDataGridViewTextBoxColumn2,
+            this.inAmountSPDataGridViewTextBoxColumn2,
+            this.inMoneyDataGridViewTextBoxColumn2,
+            this.spoilageDataGridViewTextBoxColumn2,
+            this.spoilageSPDataGridViewTextBoxColumn2,
+            this.safetyStockDataGridViewTextBoxColumn2,
+            this.lowStockDataGridViewCheckBoxColumn2,
+            this.orderDataGridViewTextBoxColumn2,
+            this.sTakingTimeDataGridViewTextBoxColumn2});
+            this.stockItemDataGridView.AutoGenerateColumns = false;
+            this.stockItemDataGridView.AllowUserToAddRows = false;
+            this.stockItemDataGridView.AllowUserToDeleteRows = false;
+            this.stockItemDataGridView.ReadOnly = true;
+            this.stockItemDataGridView.DataSource = this.stockItemBindingSource;
+            this.stockItemDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.stockItemDataGridView.Name = "stockItemDataGridView";
+            this.stockItemDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.stockItemDataGridView_DataError);
             this.pLUDataGridViewTextBoxColumn2_1.DataPropertyName = "PLU";
             this.pLUDataGridViewComboBoxColumn2_1.DataPropertyName = "PLU";
             this.pLUDataGridViewComboBoxColumn2_1.DataSource = this.pLUBindingSource;
@@ -668,39 +697,6 @@ namespace DORDANOR
             this.orderDataGridViewTextBoxColumn2.DataPropertyName = "Order";
             this.sTakingTimeDataGridViewTextBoxColumn2.DataPropertyName = "STakingTime";
             // 
-            // stockItemDataGridView
-            // 
-            this.stockItemDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.pLUDataGridViewTextBoxColumn2_1,
-            this.pLUDataGridViewComboBoxColumn2_1,
-            this.unitDataGridViewTextBoxColumn2_1,
-            this.unitDataGridViewComboBoxColumn2_1,
-            this.amountDataGridViewTextBoxColumn2_1,
-            this.amountSPDataGridViewTextBoxColumn2,
-            this.unitSPDataGridViewTextBoxColumn2,
-            this.unitSPDataGridViewComboBoxColumn2,
-            this.inAmountDataGridViewTextBoxColumn2,
-            this.inAmountSPDataGridViewTextBoxColumn2,
-            this.inMoneyDataGridViewTextBoxColumn2,
-            this.spoilageDataGridViewTextBoxColumn2,
-            this.spoilageSPDataGridViewTextBoxColumn2,
-            this.safetyStockDataGridViewTextBoxColumn2,
-            this.lowStockDataGridViewCheckBoxColumn2,
-            this.orderDataGridViewTextBoxColumn2,
-            this.sTakingTimeDataGridViewTextBoxColumn2});
-            this.stockItemDataGridView.AutoGenerateColumns = false;
-            this.stockItemDataGridView.AllowUserToAddRows = false;
-            this.stockItemDataGridView.AllowUserToDeleteRows = false;
-            this.stockItemDataGridView.ReadOnly = true;
-            this.stockItemDataGridView.DataSource = this.stockItemBindingSource;
-            this.stockItemDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.stockItemDataGridView.Name = "stockItemDataGridView";
-            this.stockItemDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.stockItemDataGridView_DataError);
-            this.dataGridViewCheckBoxColumn1.DataPropertyName = "Not";
-            this.dataGridViewTextBoxColumn2.DataPropertyName = "AndOr";
-            this.DisplayColumn.DataPropertyName = "Display";
-            this.fieldColumn.DataPropertyName = "Field";
-            // 
             // exprDataGridView
             // 
             this.exprDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -715,38 +711,10 @@ namespace DORDANOR
             this.exprDataGridView.Name = "exprDataGridView";
             this.exprDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_DataError);
             this.exprDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.exprDataGridView_CellDoubleClick);
-            this.nameDataGridViewTextBoxColumn2.DataPropertyName = "Name";
-            this.dateTimeDataGridViewTextBoxColumn.DataPropertyName = "DateTime";
-            this.fidDataGridViewTextBoxColumn.DataPropertyName = "FID";
-            this.sidDataGridViewTextBoxColumn.DataPropertyName = "SID";
-            this.salesmanDataGridViewTextBoxColumn.DataPropertyName = "Salesman";
-            this.subidDataGridViewTextBoxColumn.DataPropertyName = "SubID";
-            this.typeDataGridViewComboBoxColumn.DataPropertyName = "Type";
-            this.typeDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.pluDataGridViewTextBoxColumn.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn.DataSource = this.pLUBindingSource;
-            this.pLUDataGridViewComboBoxColumn.DisplayMember = "Name";
-            this.pLUDataGridViewComboBoxColumn.ValueMember = "PLUID";
-            this.pLUDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.unitDataGridViewTextBoxColumn.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn.DataSource = this.unitBindingSource;
-            this.unitDataGridViewComboBoxColumn.DisplayMember = "Name";
-            this.unitDataGridViewComboBoxColumn.ValueMember = "UnitID";
-            this.unitDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.amountDataGridViewTextBoxColumn.DataPropertyName = "Amount";
-            this.unitPriceDataGridViewTextBoxColumn.DataPropertyName = "UnitPrice";
-            this.priceDataGridViewTextBoxColumn.DataPropertyName = "Price";
-            this.costDataGridViewTextBoxColumn.DataPropertyName = "Cost";
-            this.taxDataGridViewTextBoxColumn.DataPropertyName = "Tax";
-            this.classDataGridViewTextBoxColumn.DataPropertyName = "Class";
-            this.deptDataGridViewTextBoxColumn.DataPropertyName = "Dept";
-            this._Text1Column.DataPropertyName = "Text1";
-            this._Text2Column.DataPropertyName = "Text2";
-            this._Text3Column.DataPropertyName = "Text3";
-            this._Text4Column.DataPropertyName = "Text4";
-            this.cofidDataGridViewTextBoxColumn.DataPropertyName = "CoFID";
+            this.dataGridViewCheckBoxColumn1.DataPropertyName = "Not";
+            this.dataGridViewTextBoxColumn2.DataPropertyName = "AndOr";
+            this.DisplayColumn.DataPropertyName = "Display";
+            this.fieldColumn.DataPropertyName = "Field";
             // 
             // resultDataGridView
             // 
@@ -782,31 +750,38 @@ namespace DORDANOR
             this.resultDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.resultDataGridView.Name = "resultDataGridView";
             this.resultDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.resultDataGridView_DataError);
-            this.mACDataGridViewTextBoxColumn3.DataPropertyName = "MAC";
-            this.nameDataGridViewTextBoxColumn3.DataPropertyName = "Name";
-            this.fIDDataGridViewTextBoxColumn3.DataPropertyName = "FID";
-            this.dateTimeDataGridViewTextBoxColumn3.DataPropertyName = "DateTime";
-            this.sIDDataGridViewTextBoxColumn3.DataPropertyName = "SID";
-            this.salesmanDataGridViewTextBoxColumn3.DataPropertyName = "Salesman";
-            this.subIDDataGridViewTextBoxColumn3.DataPropertyName = "SubID";
-            this.typeDataGridViewTextBoxColumn3.DataPropertyName = "Type";
-            this.typeDataGridViewComboBoxColumn3.DataPropertyName = "TypeName";
-            this.pLUDataGridViewTextBoxColumn3.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn3.DataPropertyName = "PLUName";
-            this.unitDataGridViewTextBoxColumn3.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn3.DataPropertyName = "UnitName";
-            this.amountDataGridViewTextBoxColumn3.DataPropertyName = "Amount";
-            this.unitPriceDataGridViewTextBoxColumn3.DataPropertyName = "UnitPrice";
-            this.priceDataGridViewTextBoxColumn3.DataPropertyName = "Price";
-            this.costDataGridViewTextBoxColumn3.DataPropertyName = "Cost";
-            this.taxDataGridViewTextBoxColumn3.DataPropertyName = "Tax";
-            this.classDataGridViewTextBoxColumn3.DataPropertyName = "Class";
-            this.deptDataGridViewTextBoxColumn3.DataPropertyName = "Dept";
-            this.text1DataGridViewTextBoxColumn3.DataPropertyName = "Text1";
-            this.text2DataGridViewTextBoxColumn3.DataPropertyName = "Text2";
-            this.text3DataGridViewTextBoxColumn3.DataPropertyName = "Text3";
-            this.text4DataGridViewTextBoxColumn3.DataPropertyName = "Text4";
-            this.coFIDDataGridViewTextBoxColumn3.DataPropertyName = "CoFID";
+            this.nameDataGridViewTextBoxColumn2.DataPropertyName = "Name";
+            this.dateTimeDataGridViewTextBoxColumn.DataPropertyName = "DateTime";
+            this.fidDataGridViewTextBoxColumn.DataPropertyName = "FID";
+            this.sidDataGridViewTextBoxColumn.DataPropertyName = "SID";
+            this.salesmanDataGridViewTextBoxColumn.DataPropertyName = "Salesman";
+            this.subidDataGridViewTextBoxColumn.DataPropertyName = "SubID";
+            this.typeDataGridViewComboBoxColumn.DataPropertyName = "Type";
+            this.typeDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.pluDataGridViewTextBoxColumn.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn.DataSource = this.pLUBindingSource;
+            this.pLUDataGridViewComboBoxColumn.DisplayMember = "Name";
+            this.pLUDataGridViewComboBoxColumn.ValueMember = "PLUID";
+            this.pLUDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.unitDataGridViewTextBoxColumn.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn.DataSource = this.unitBindingSource;
+            this.unitDataGridViewComboBoxColumn.DisplayMember = "Name";
+            this.unitDataGridViewComboBoxColumn.ValueMember = "UnitID";
+            this.unitDataGridViewComboBoxColumn.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.amountDataGridViewTextBoxColumn.DataPropertyName = "Amount";
+            this.unitPriceDataGridViewTextBoxColumn.DataPropertyName = "UnitPrice";
+            this.priceDataGridViewTextBoxColumn.DataPropertyName = "Price";
+            this.costDataGridViewTextBoxColumn.DataPropertyName = "Cost";
+            this.taxDataGridViewTextBoxColumn.DataPropertyName = "Tax";
+            this.classDataGridViewTextBoxColumn.DataPropertyName = "Class";
+            this.deptDataGridViewTextBoxColumn.DataPropertyName = "Dept";
+            this._Text1Column.DataPropertyName = "Text1";
+            this._Text2Column.DataPropertyName = "Text2";
+            this._Text3Column.DataPropertyName = "Text3";
+            this._Text4Column.DataPropertyName = "Text4";
+            this.cofidDataGridViewTextBoxColumn.DataPropertyName = "CoFID";
             // 
             // allLogsDataGridView
             // 
@@ -844,21 +819,31 @@ namespace DORDANOR
             this.allLogsDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.allLogsDataGridView.Name = "allLogsDataGridView";
             this.allLogsDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_DataError);
-            this.kIDTimeDataGridViewTextBoxColumn4.DataPropertyName = "KIDTime";
-            this.gIDDataGridViewTextBoxColumn4.DataPropertyName = "GID";
-            this.gIDDataGridViewComboBoxColumn4.DataPropertyName = "GroupName";
-            this.pLUDataGridViewTextBoxColumn4.DataPropertyName = "PLU";
-            this.pLUDataGridViewComboBoxColumn4.DataPropertyName = "PLUName";
-            this.unitDataGridViewTextBoxColumn4.DataPropertyName = "Unit";
-            this.unitDataGridViewComboBoxColumn4.DataPropertyName = "UnitName";
-            this.amountDataGridViewTextBoxColumn4.DataPropertyName = "Amount";
-            this.sTakingTimeDataGridViewTextBoxColumn4.DataPropertyName = "STakingTime";
-            this.spoilageDataGridViewTextBoxColumn4.DataPropertyName = "Spoilage";
-            this.inAmountDataGridViewTextBoxColumn4.DataPropertyName = "InAmount";
-            this.inMoneyDataGridViewTextBoxColumn4.DataPropertyName = "InMoney";
-            this.safetyStockDataGridViewTextBoxColumn4.DataPropertyName = "SafetyStock";
-            this.lowStockDataGridViewCheckBoxColumn4.DataPropertyName = "LowStock";
-            this.orderDataGridViewTextBoxColumn4.DataPropertyName = "Order";
+            this.mACDataGridViewTextBoxColumn3.DataPropertyName = "MAC";
+            this.nameDataGridViewTextBoxColumn3.DataPropertyName = "Name";
+            this.fIDDataGridViewTextBoxColumn3.DataPropertyName = "FID";
+            this.dateTimeDataGridViewTextBoxColumn3.DataPropertyName = "DateTime";
+            this.sIDDataGridViewTextBoxColumn3.DataPropertyName = "SID";
+            this.salesmanDataGridViewTextBoxColumn3.DataPropertyName = "Salesman";
+            this.subIDDataGridViewTextBoxColumn3.DataPropertyName = "SubID";
+            this.typeDataGridViewTextBoxColumn3.DataPropertyName = "Type";
+            this.typeDataGridViewComboBoxColumn3.DataPropertyName = "TypeName";
+            this.pLUDataGridViewTextBoxColumn3.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn3.DataPropertyName = "PLUName";
+            this.unitDataGridViewTextBoxColumn3.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn3.DataPropertyName = "UnitName";
+            this.amountDataGridViewTextBoxColumn3.DataPropertyName = "Amount";
+            this.unitPriceDataGridViewTextBoxColumn3.DataPropertyName = "UnitPrice";
+            this.priceDataGridViewTextBoxColumn3.DataPropertyName = "Price";
+            this.costDataGridViewTextBoxColumn3.DataPropertyName = "Cost";
+            this.taxDataGridViewTextBoxColumn3.DataPropertyName = "Tax";
+            this.classDataGridViewTextBoxColumn3.DataPropertyName = "Class";
+            this.deptDataGridViewTextBoxColumn3.DataPropertyName = "Dept";
+            this.text1DataGridViewTextBoxColumn3.DataPropertyName = "Text1";
+            this.text2DataGridViewTextBoxColumn3.DataPropertyName = "Text2";
+            this.text3DataGridViewTextBoxColumn3.DataPropertyName = "Text3";
+            this.text4DataGridViewTextBoxColumn3.DataPropertyName = "Text4";
+            this.coFIDDataGridViewTextBoxColumn3.DataPropertyName = "CoFID";
             // 
             // allStocksDataGridView
             // 
@@ -886,7 +871,21 @@ namespace DORDANOR
             this.allStocksDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.allStocksDataGridView.Name = "allStocksDataGridView";
             this.allStocksDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_DataError);
-            this.editTolStripButton.Click += new System.EventHandler(this.editTolStripButton_Click);
+            this.kIDTimeDataGridViewTextBoxColumn4.DataPropertyName = "KIDTime";
+            this.gIDDataGridViewTextBoxColumn4.DataPropertyName = "GID";
+            this.gIDDataGridViewComboBoxColumn4.DataPropertyName = "GroupName";
+            this.pLUDataGridViewTextBoxColumn4.DataPropertyName = "PLU";
+            this.pLUDataGridViewComboBoxColumn4.DataPropertyName = "PLUName";
+            this.unitDataGridViewTextBoxColumn4.DataPropertyName = "Unit";
+            this.unitDataGridViewComboBoxColumn4.DataPropertyName = "UnitName";
+            this.amountDataGridViewTextBoxColumn4.DataPropertyName = "Amount";
+            this.sTakingTimeDataGridViewTextBoxColumn4.DataPropertyName = "STakingTime";
+            this.spoilageDataGridViewTextBoxColumn4.DataPropertyName = "Spoilage";
+            this.inAmountDataGridViewTextBoxColumn4.DataPropertyName = "InAmount";
+            this.inMoneyDataGridViewTextBoxColumn4.DataPropertyName = "InMoney";
+            this.safetyStockDataGridViewTextBoxColumn4.DataPropertyName = "SafetyStock";
+            this.lowStockDataGridViewCheckBoxColumn4.DataPropertyName = "LowStock";
+            this.orderDataGridViewTextBoxColumn4.DataPropertyName = "Order";
             // 
             // bindingNavigator
             // 
@@ -907,6 +906,7 @@ namespace DORDANOR
             this.bindingNavigator.DeleteItem = this.bindingNavigatorDeleteItem;
             this.bindingNavigator.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator.Name = "bindingNavigator";
+            this.editTolStripButton.Click += new System.EventHandler(this.editTolStripButton_Click);
             // 
             // bindingNavigator1
             // 
@@ -966,12 +966,6 @@ namespace DORDANOR
             this.bindingNavigator3.DeleteItem = this.bindingNavigatorDeleteItem3;
             this.bindingNavigator3.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator3.Name = "bindingNavigator3";
-            this.editStock_ToolStripButton.Click += new System.EventHandler(this.editStock_ToolStripButton_Click);
-            this.ExcelSCV_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV_ToolStripButton_Click);
-            this.bindingNavigatorFilter.CheckOnClick = true;
-            this.bindingNavigatorFilter.CheckedChanged += new System.EventHandler(this.bindingNavigatorFilter_CheckedChanged);
-            this.FilterAdd_ToolStripButton.Visible = false;
-            this.FilterAdd_ToolStripButton.Click += new System.EventHandler(this.FilterAdd_ToolStripButton_Click);
             // 
             // bindingNavigator4
             // 
@@ -1001,8 +995,12 @@ namespace DORDANOR
             this.bindingNavigator4.DeleteItem = this.bindingNavigatorDeleteItem4;
             this.bindingNavigator4.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator4.Name = "bindingNavigator4";
-            this.bindingNavigatorAddNewItem5.Click += new System.EventHandler(this.bindingNavigatorAddNewItem5_Click);
-            this.bindingNavigatorDeleteItem5.Click += new System.EventHandler(this.bindingNavigatorDeleteItem5_Click);
+            this.editStock_ToolStripButton.Click += new System.EventHandler(this.editStock_ToolStripButton_Click);
+            this.ExcelSCV_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV_ToolStripButton_Click);
+            this.bindingNavigatorFilter.CheckOnClick = true;
+            this.bindingNavigatorFilter.CheckedChanged += new System.EventHandler(this.bindingNavigatorFilter_CheckedChanged);
+            this.FilterAdd_ToolStripButton.Visible = false;
+            this.FilterAdd_ToolStripButton.Click += new System.EventHandler(this.FilterAdd_ToolStripButton_Click);
             // 
             // bindingNavigator5
             // 
@@ -1018,12 +1016,10 @@ namespace DORDANOR
             this.bindingNavigator5.MovePreviousItem = this.bindingNavigatorMovePreviousItem5;
             this.bindingNavigator5.MoveNextItem = this.bindingNavigatorMoveNextItem5;
             this.bindingNavigator5.MoveLastItem = this.bindingNavigatorMoveLastItem5;
-            this.bindingNavigator5.AddNewItem = null;
-            this.bindingNavigator5.DeleteItem = null;
             this.bindingNavigator5.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator5.Name = "bindingNavigator5";
-            this.editToolStripButton.Click += new System.EventHandler(this.editToolStripButton_Click);
-            this.exprClearToolStripButton.Click += new System.EventHandler(this.clearToolStripButton_Click);
+            this.bindingNavigatorAddNewItem5.Click += new System.EventHandler(this.bindingNavigatorAddNewItem5_Click);
+            this.bindingNavigatorDeleteItem5.Click += new System.EventHandler(this.bindingNavigatorDeleteItem5_Click);
             // 
             // bindingNavigator6
             // 
@@ -1046,8 +1042,8 @@ namespace DORDANOR
             this.bindingNavigator6.DeleteItem = this.bindingNavigatorDeleteItem6;
             this.bindingNavigator6.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator6.Name = "bindingNavigator6";
-            this.list_L_toolStripButton.Click += new System.EventHandler(this.list_L_toolStripButton_Click);
-            this.expand_L_toolStripButton.Click += new System.EventHandler(this.expand_L_toolStripButton_Click);
+            this.editToolStripButton.Click += new System.EventHandler(this.editToolStripButton_Click);
+            this.exprClearToolStripButton.Click += new System.EventHandler(this.clearToolStripButton_Click);
             // 
             // bindingNavigator7
             // 
@@ -1070,11 +1066,8 @@ namespace DORDANOR
             this.bindingNavigator7.DeleteItem = this.bindingNavigatorDeleteItem7;
             this.bindingNavigator7.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator7.Name = "bindingNavigator7";
-            this.list_R_toolStripButton.Click += new System.EventHandler(this.list_R_toolStripButton_Click);
-            this.expand_R_toolStripButton.Click += new System.EventHandler(this.expand_R_toolStripButton_Click);
-            this.piecesInPackage_ToolStripButton.Click += new System.EventHandler(this.toolStripButton13_Click);
-            this.editStock2_ToolStripButton.Click += new System.EventHandler(this.editStockSim_ToolStripButton_Click);
-            this.ExcelSCV2_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV2_ToolStripButton_Click);
+            this.list_L_toolStripButton.Click += new System.EventHandler(this.list_L_toolStripButton_Click);
+            this.expand_L_toolStripButton.Click += new System.EventHandler(this.expand_L_toolStripButton_Click);
             // 
             // bindingNavigator8
             // 
@@ -1100,7 +1093,11 @@ namespace DORDANOR
             this.bindingNavigator8.DeleteItem = this.bindingNavigatorDeleteItem8;
             this.bindingNavigator8.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator8.Name = "bindingNavigator8";
-            this.clearToolStripButton.Click += new System.EventHandler(this.clearToolStripButton_Click);
+            this.list_R_toolStripButton.Click += new System.EventHandler(this.list_R_toolStripButton_Click);
+            this.expand_R_toolStripButton.Click += new System.EventHandler(this.expand_R_toolStripButton_Click);
+            this.piecesInPackage_ToolStripButton.Click += new System.EventHandler(this.toolStripButton13_Click);
+            this.editStock2_ToolStripButton.Click += new System.EventHandler(this.editStockSim_ToolStripButton_Click);
+            this.ExcelSCV2_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV2_ToolStripButton_Click);
             // 
             // result_ToolStrip
             // 
@@ -1108,7 +1105,7 @@ namespace DORDANOR
             this.clearToolStripButton});
             this.result_ToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
             this.result_ToolStrip.Name = "result_ToolStrip";
-            this.shrink_R_ToolStripButton.Click += new System.EventHandler(this.shrink_Click);
+            this.clearToolStripButton.Click += new System.EventHandler(this.clearToolStripButton_Click);
             // 
             // shrink_ToolStrip
             // 
@@ -1117,9 +1114,7 @@ namespace DORDANOR
             this.shrink_R_ToolStripButton});
             this.shrink_ToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
             this.shrink_ToolStrip.Name = "shrink_ToolStrip";
-            this.fileNameColumnHeader.Width = 120;
-            this.macColumnHeader.Text = "MAC";
-            this.pathColumnHeader.Width = 120;
+            this.shrink_R_ToolStripButton.Click += new System.EventHandler(this.shrink_Click);
             // 
             // listView
             // 
@@ -1141,6 +1136,9 @@ namespace DORDANOR
             this.listView.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.listView_ItemCheck);
             this.listView.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.listView_ItemChecked);
             this.listView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView_KeyDown);
+            this.fileNameColumnHeader.Width = 120;
+            this.macColumnHeader.Text = "MAC";
+            this.pathColumnHeader.Width = 120;
             // 
             // progressBar
             // 
@@ -1224,7 +1222,7 @@ namespace DORDANOR
             // importFile_GroupBox
             // 
             this.importFile_GroupBox.Controls.Add(this.importFile_FlowLayoutPanel);
-            this.importFile_GroupBox.Size = new System.Drawing.Size(640, 110);
+            this.importFile_GroupBox.Size = new System.Drawing.Size(640, 90);
             this.importFile_GroupBox.Name = "importFile_GroupBox";
             // 
             // serialComboBox
@@ -1254,7 +1252,7 @@ namespace DORDANOR
             // importRS232_GroupBox
             // 
             this.importRS232_GroupBox.Controls.Add(this.importRS232_FlowLayoutPanel);
-            this.importRS232_GroupBox.Size = new System.Drawing.Size(330, 110);
+            this.importRS232_GroupBox.Size = new System.Drawing.Size(330, 90);
             this.importRS232_GroupBox.Name = "importRS232_GroupBox";
             // 
             // import_FlowLayoutPanel
