@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace DORDANOR
+{
+    /// <summary>
+    /// Edits the stock items of one group in one grid: amount in stock, safety stock, order and
+    /// stocktaking time. OK saves them, with a Stock row (stock edit) for each changed amount.
+    /// </summary>
+    public partial class StockMultiItemForm : Form
+    {
+        private int GID;
+
+        public StockMultiItemForm(int GID)
+        {
+            InitializeComponent();
+
+            this.GID = GID;
+            this.pLUColumn.HeaderText = Program.GetLang("pw_PLUNo");
+            this.amountColumn.HeaderText = Program.GetLang("pw_AmountInStock");
+            this.safetyStockColumn.HeaderText = Program.GetLang("pw_SafetyStock");
+            this.orderColumn.HeaderText = Program.GetLang("pw_Order");
+            this.sTakingTimeColumn.HeaderText = Program.GetLang("pw_LastStocktaking");
+            this.okButton.Text = Program.GetLang("pw_OK");
+            this.cancelButton.Text = Program.GetLang("pw_Cancel");
+
+            this.sGroupTableAdapter.Fill(this.reportDataSet.SGroup);
+            this.stockItemTableAdapter.Fill(this.reportDataSet.StockItem);
+            this.stockItemBindingSource.Filter = "GID = " + GID;
+            ReportDataSet.SGroupRow group = this.reportDataSet.SGroup.FindByGID(GID);
+            this.Text = Program.GetLang("pw_EditStock") + (group == null ? string.Empty : " - " + group.Name);
+        }
+
+        /// <summary>
+        /// Records a new amount of a stock item as a Stock row of the given type (Combo.xml's
+        /// "Stock Type Full": 1 stock edit, 2 spreadsheet import), whose amount is the change.
+        /// </summary>
+        internal static void RecordChange(ReportDataSet ds, ReportDataSet.StockItemRow item, decimal change, int type)
+        {
+            ReportDataSet.StockRow stock = ds.Stock.NewStockRow();
+            stock.GID = item.GID;
+            stock.DateTime = DateTime.Now;
+            stock.Type = type;
+            stock.PLU = item.PLU;
+            stock.Unit = item.Unit;
+            stock.Amount = change;
+            ds.Stock.AddStockRow(stock);
+            item.KIDTime = stock.DateTime;
+        }
+
+        private void okButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Validate();
+                this.stockItemBindingSource.EndEdit();
+                foreach (ReportDataSet.StockItemRow item in this.reportDataSet.StockItem)
+                {
+                    if (item.RowState != DataRowState.Modified)
+                        continue;
+                    decimal change = item.Amount - (decimal)item["Amount", DataRowVersion.Original];
+                    if (change != 0)
+                        RecordChange(this.reportDataSet, item, change, 1);
+                    item.LowStock = item.Amount < item.SafetyStock;
+                }
+                this.stockItemTableAdapter.Update(this.reportDataSet.StockItem);
+                this.stockTableAdapter.Update(this.reportDataSet.Stock);
+                this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, Program.GetLang("pw_Error_OperationFailed") + Environment.NewLine + Environment.NewLine + ex.Message,
+                    this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
