@@ -89,5 +89,35 @@ namespace DORDANOR
         {
             return Math.Round(cost * amount, Properties.Settings.Default.Format_Price, MidpointRounding.AwayFromZero);
         }
+
+        /// <summary>
+        /// Records one stock movement of group GID as a Stock row and applies it to the group's
+        /// StockItem of that PLU, added with the unit when missing: a sale (log type % 100 == 0)
+        /// lowers the amount in stock, a return (% 100 == 1) raises it, other types leave it.
+        /// False when the group does not exist.
+        /// </summary>
+        internal static bool RDS_Stock_Add(ref DORDANORDataSet ds, ref ReportDataSet rds, int type, int GID, string MAC, int FID,
+            DateTime dateTime, int PLU, int unit, decimal amount, decimal unitPrice, decimal price, int stockType, bool sped)
+        {
+            ReportDataSet.SGroupRow group = rds.SGroup.FindByGID(GID);
+            if (group == null)
+                return false;
+            decimal change = type % 100 == 0 ? -amount : type % 100 == 1 ? amount : 0;
+            rds.Stock.AddStockRow(group, MAC, FID, dateTime, stockType, PLU, unit, change, unitPrice, price, sped);
+
+            ReportDataSet.StockItemRow item = rds.StockItem.FindByGIDPLU(GID, PLU);
+            if (item == null)
+            {
+                item = rds.StockItem.NewStockItemRow();
+                item.GID = GID;
+                item.PLU = PLU;
+                item.Unit = unit;
+                rds.StockItem.AddStockItemRow(item);
+            }
+            item.Amount += change;
+            item.KIDTime = dateTime;
+            item.LowStock = item.Amount < item.SafetyStock;
+            return true;
+        }
     }
 }
