@@ -69,8 +69,8 @@ namespace DORDANOR
         }
 
         /// <summary>
-        /// Sets the amounts read into the group's stock items (adding those missing) and saves
-        /// them with a Stock row of type 2 for each change.
+        /// Sets the amounts read into the group's stock items and saves them with a Stock row
+        /// for each change.
         /// </summary>
         internal void WriteStock()
         {
@@ -80,23 +80,13 @@ namespace DORDANOR
             foreach (ReportDataSet.ExcelRow line in this.reportDataSet.Excel)
             {
                 ReportDataSet.StockItemRow item = this.reportDataSet.StockItem.FindByGIDPLU(GID, line.PLU);
-                if (item == null)
-                {
-                    item = this.reportDataSet.StockItem.NewStockItemRow();
-                    item.GID = GID;
-                    item.PLU = line.PLU;
-                    DORDANORDataSet.PLURow plu = this.dordanorDataSet.PLU.FindByPLUID(line.PLU);
-                    if (plu != null)
-                        item.Unit = plu.UnitID;
-                    this.reportDataSet.StockItem.AddStockItemRow(item);
-                }
-                decimal change = line.Amount - item.Amount;
+                DORDANORDataSet.PLURow plu = this.dordanorDataSet.PLU.FindByPLUID(line.PLU);
+                decimal change = line.Amount - (item == null ? 0 : item.Amount);
+                // Log type 1 adds the change to the amount (adding a missing item with the PLU's
+                // unit); the Stock row is a spreadsheet import (Combo.xml's "Stock Type Full" 2).
                 if (change != 0)
-                {
-                    item.Amount = line.Amount;
-                    item.LowStock = item.Amount < item.SafetyStock;
-                    StockMultiItemForm.RecordChange(this.reportDataSet, item, change, 2);
-                }
+                    Program.RDS_Stock_Add(ref this.dordanorDataSet, ref this.reportDataSet, 1, GID, string.Empty, 0, DateTime.Now,
+                        line.PLU, item != null ? item.Unit : plu != null ? plu.UnitID : 0, change, 0, 0, 2, false);
             }
             this.stockItemTableAdapter.Update(this.reportDataSet.StockItem);
             this.stockTableAdapter.Update(this.reportDataSet.Stock);

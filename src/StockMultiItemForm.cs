@@ -32,23 +32,6 @@ namespace DORDANOR
             this.Text = Program.GetLang("pw_EditStock") + (group == null ? string.Empty : " - " + group.Name);
         }
 
-        /// <summary>
-        /// Records a new amount of a stock item as a Stock row of the given type (Combo.xml's
-        /// "Stock Type Full": 1 stock edit, 2 spreadsheet import), whose amount is the change.
-        /// </summary>
-        internal static void RecordChange(ReportDataSet ds, ReportDataSet.StockItemRow item, decimal change, int type)
-        {
-            ReportDataSet.StockRow stock = ds.Stock.NewStockRow();
-            stock.GID = item.GID;
-            stock.DateTime = DateTime.Now;
-            stock.Type = type;
-            stock.PLU = item.PLU;
-            stock.Unit = item.Unit;
-            stock.Amount = change;
-            ds.Stock.AddStockRow(stock);
-            item.KIDTime = stock.DateTime;
-        }
-
         private void okButton_Click(object sender, EventArgs e)
         {
             try
@@ -61,7 +44,11 @@ namespace DORDANOR
                         continue;
                     decimal change = item.Amount - (decimal)item["Amount", DataRowVersion.Original];
                     if (change != 0)
-                        RecordChange(this.reportDataSet, item, change, 1);
+                    {
+                        // Type 1 of Combo.xml's "Stock Type Full": a stock edit, the change as its amount.
+                        item.KIDTime = DateTime.Now;
+                        this.reportDataSet.Stock.AddStockRow(item.SGroupRow, string.Empty, 0, item.KIDTime, 1, item.PLU, item.Unit, change, 0, 0, false);
+                    }
                     item.LowStock = item.Amount < item.SafetyStock;
                 }
                 this.stockItemTableAdapter.Update(this.reportDataSet.StockItem);

@@ -34,11 +34,13 @@ namespace DORDANOR.Tests
             Directory.Delete(dir, true);
         }
 
-        private static void AddGroups(params string[] names)
+        /// <summary>
+        /// A fresh report database holds group 1 (Default); this adds group 2.
+        /// </summary>
+        private static void AddShop()
         {
             ReportDataSet ds = new ReportDataSet();
-            for (int i = 0; i < names.Length; i++)
-                ds.SGroup.AddSGroupRow(i + 1, names[i]);
+            ds.SGroup.AddSGroupRow(2, "Shop");
             new SGroupTableAdapter().Update(ds.SGroup);
         }
 
@@ -122,7 +124,10 @@ namespace DORDANOR.Tests
         [Test]
         public void StockExcelForm_ReadsGoodLinesReportsBadOnesAndWritesTheAmounts()
         {
-            AddGroups("Default", "Shop");
+            AddShop();
+            DORDANORDataSet main = new DORDANORDataSet();
+            main.PLU.AddPLURow(8, "Ham", 2, 0m);
+            new DORDANORDataSetTableAdapters.PLUTableAdapter().Update(main.PLU);
             ReportDataSet ds = new ReportDataSet();
             new SGroupTableAdapter().Fill(ds.SGroup);
             ds.StockItem.AddStockItemRow(ds.SGroup.FindByGID(2), 5, 0, 4m, 0, 0, 0, 0, 0, 0, 0, 0, false, 0, DateTime.Now, DateTime.Now);
@@ -150,6 +155,7 @@ namespace DORDANOR.Tests
             new StockTableAdapter().Fill(ds.Stock);
             Assert.AreEqual(10m, ds.StockItem.FindByGIDPLU(2, 5).Amount);
             Assert.AreEqual(2.5m, ds.StockItem.FindByGIDPLU(2, 8).Amount);
+            Assert.AreEqual(2, ds.StockItem.FindByGIDPLU(2, 8).Unit);
             Assert.AreEqual(1m, ds.StockItem.FindByGIDPLU(2, 6).Amount);
             // A Stock row of type 2 for each change, the change as its amount; none for PLU 6.
             Assert.AreEqual(2, ds.Stock.Count);
@@ -164,7 +170,7 @@ namespace DORDANOR.Tests
         [Test]
         public void DeviceSelForm_GivesTheExistingOrTheNewGroup()
         {
-            AddGroups("Default", "Shop");
+            AddShop();
             using (DeviceSelForm f = new DeviceSelForm(2))
             {
                 Assert.IsFalse(f.SG_New);
