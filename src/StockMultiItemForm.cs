@@ -10,13 +10,10 @@ namespace DORDANOR
     /// </summary>
     public partial class StockMultiItemForm : Form
     {
-        private int GID;
-
         public StockMultiItemForm(int GID)
         {
             InitializeComponent();
 
-            this.GID = GID;
             this.pLUColumn.HeaderText = Program.GetLang("pw_PLUNo");
             this.amountColumn.HeaderText = Program.GetLang("pw_AmountInStock");
             this.safetyStockColumn.HeaderText = Program.GetLang("pw_SafetyStock");
