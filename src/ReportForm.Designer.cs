@@ -820,6 +820,7 @@ namespace DORDANOR
             this.allLogsDataGridView.Name = "allLogsDataGridView";
             this.allLogsDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView_DataError);
             this.mACDataGridViewTextBoxColumn3.DataPropertyName = "MAC";
+            this.mACDataGridViewTextBoxColumn3.HeaderText = "MAC";
             this.nameDataGridViewTextBoxColumn3.DataPropertyName = "Name";
             this.fIDDataGridViewTextBoxColumn3.DataPropertyName = "FID";
             this.dateTimeDataGridViewTextBoxColumn3.DataPropertyName = "DateTime";
