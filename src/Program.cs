@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace DORDANOR
 {
@@ -13,6 +14,18 @@ namespace DORDANOR
         /// Held by a writer while an upload stores its records in the report database.
         /// </summary>
         internal static ReaderWriterLock reportLock = new ReaderWriterLock();
+
+        /// <summary>
+        /// The main window: the guider and the docked report form.
+        /// </summary>
+        internal static MainForm mf;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(mf = new MainForm());
+        }
 
         static Dictionary<string, string> lang;
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using System.IO;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace DORDANOR
 {
@@ -105,6 +106,43 @@ namespace DORDANOR
                                 + ex.Message,
                             Program.GetLang("pw_TM_xAManagementProgram") + Properties.Resources.Version, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The device of a TMS file, from the lines that the serial upload receives: INF fields 1
+        /// to 3 (as the upload builds a device's name), the file's time, the MAC line turned to hex
+        /// and the "DORDANOR VER" format version. A file without them gives empty strings.
+        /// </summary>
+        private void GetInfo(string fileName, out string hostName, out string hostInfo, out string firmwareVersion,
+                             out string uploadTime, out string mac, out string formatVersion)
+        {
+            hostName = hostInfo = firmwareVersion = uploadTime = mac = formatVersion = string.Empty;
+            if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName))
+                return;
+
+            uploadTime = File.GetLastWriteTime(fileName).ToString("yyyy/MM/dd HH:mm:ss");
+            foreach (string line in File.ReadAllLines(fileName, Program.GetEncoding()))
+            {
+                string[] resp = line.Split('\t');
+                try
+                {
+                    if (resp[0] == "INF")
+                    {
+                        hostName = resp[1];
+                        hostInfo = resp[2];
+                        firmwareVersion = Program.ParseInt(resp[3]).ToString();
+                    }
+                    else if (resp[0] == "MAC")
+                    {
+                        mac = int.Parse(resp[1]).ToString("X2") + int.Parse(resp[2]).ToString("X2") + int.Parse(resp[3]).ToString("X2") + int.Parse(resp[4]).ToString("X2") + int.Parse(resp[5]).ToString("X2") + int.Parse(resp[6]).ToString("X2");
+                    }
+                    else if (resp[0] == "DORDANOR" && resp[1] == "VER")
+                    {
+                        formatVersion = Program.ParseString(resp[2]);
+                    }
+                }
+                catch (IndexOutOfRangeException) { }
             }
         }
 
@@ -425,6 +463,70 @@ namespace DORDANOR
             }
         }
 
+        /// <summary>
+        /// Set once FilterLog has run on the current filter and data.
+        /// </summary>
+        bool Filtered = false;
+
+        /// <summary>
+        /// The filter or the data changed: the report is stale until "Do filter" runs again.
+        /// </summary>
+        private void NeedFilter()
+        {
+            Filtered = false;
+            this.filterDoButton.Enabled = true;
+        }
+
+        private void filterDoButton_Click(object sender, EventArgs e)
+        {
+            FilterLog();
+        }
+
+        /// <summary>
+        /// Makes the Expr rows anew from the controls: the date and time range always, then the
+        /// group, device and PLU whose boxes are checked, in the fields that GetExpression reads.
+        /// </summary>
+        private void filterButton_Click(object sender, EventArgs e)
+        {
+            foreach (ReportDataSet.ExprRow r in this.reportDataSet.Expr.Select())
+            {
+                r.Delete();
+            }
+
+            DateTime from = fromDatePicker.Value.Date + fromTimePicker.Value.TimeOfDay;
+            DateTime to = toDatePicker.Value.Date + toTimePicker.Value.TimeOfDay;
+            AddExpr("[Log].[DateTime]", "BETWEEN", from.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture),
+                    to.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), Program.GetLang("pw_DateTime"));
+            if (groupCheckBox.Checked && groupComboBox.SelectedValue != null)
+            {
+                AddExpr("[SGroup].[GID]", "=", groupComboBox.SelectedValue.ToString(), "", Program.GetLang("pw_StockTable") + " = " + groupComboBox.Text);
+            }
+            if (tableCheckBox.Checked && deviceComboBox.SelectedValue != null)
+            {
+                AddExpr("[Device].[MAC]", "=", deviceComboBox.SelectedValue.ToString(), "", Program.GetLang("pw_Device") + " = " + deviceComboBox.Text);
+            }
+            if (pluCheckBox.Checked && pluComboBox.SelectedValue != null)
+            {
+                AddExpr("[LogItem].[PLU]", "=", pluComboBox.SelectedValue.ToString(), "", Program.GetLang("pw_PLU") + " = " + pluComboBox.Text);
+            }
+
+            this.exprTableAdapter.Update(this.reportDataSet.Expr);
+            NeedFilter();
+        }
+
+        private void AddExpr(string field, string op, string expr1, string expr2, string display)
+        {
+            ReportDataSet.ExprRow exprR = this.reportDataSet.Expr.NewExprRow();
+            exprR.Not = false;
+            exprR.AndOr = "AND";
+            exprR.Field = field;
+            exprR.Op = op;
+            exprR.Expr1 = expr1;
+            exprR.Expr2 = expr2;
+            exprR.Display = (op == "BETWEEN") ? string.Format("{0} {1} ~ {2}", display, expr1, expr2) : display;
+            this.reportDataSet.Expr.AddExprRow(exprR);
+        }
+
         private void FilterLog()
         {
             try
@@ -575,6 +677,11 @@ namespace DORDANOR
                 return string.Empty;
             }
         }
+
+        /// <summary>
+        /// The "PLU Default" entries of Combo.xml, named when the PLU table lacks them.
+        /// </summary>
+        SimComboVD_No[] pluDefault;
 
         private string GetPLUName(int plu)
         {

@@ -51,6 +51,39 @@ namespace DORDANOR
         }
 
         /// <summary>
+        /// The selected file of listView, or null.
+        /// </summary>
+        ListViewItem GetCurrentItem()
+        {
+            return (listView.SelectedItems.Count > 0) ? listView.SelectedItems[0] : null;
+        }
+
+        /// <summary>
+        /// The text of column 2 for a file whose device has no group.
+        /// </summary>
+        string GetTableTypeText_Un()
+        {
+            return Program.GetLang("pw_Unattached");
+        }
+
+        /// <summary>
+        /// Column 2 shows the group of the device whose MAC is in column 1, or the unattached
+        /// text. A listed file is checked when its device gets a group and unchecked when it loses
+        /// it; a new one (newItem) gets its check from Addfile.
+        /// </summary>
+        void UpdateTableTypeText(ListViewItem item, bool newItem = false)
+        {
+            ReportDataSet.DeviceRow row = reportDataSet.Device.FindByMAC(item.SubItems[1].Text);
+            ReportDataSet.SGroupRow grow = (row == null) ? null : reportDataSet.SGroup.FindByGID(row.GID);
+            bool attached = item.SubItems[2].Text != GetTableTypeText_Un();
+            item.SubItems[2].Text = (grow == null) ? GetTableTypeText_Un() : grow.Name;
+            if (!newItem && attached != (grow != null))
+            {
+                item.Checked = (grow != null);
+            }
+        }
+
+        /// <summary>
         /// 檢查檔案是否已被歸類
         /// </summary>
         /// <param name="item"></param>
@@ -83,6 +116,19 @@ namespace DORDANOR
             litem.Checked = false;
 
             UpdateFolderUI();
+        }
+
+        /// <summary>
+        /// Each checked file (path in column 7) is read into the report, which is then
+        /// refreshed.
+        /// </summary>
+        private void importButton_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in listView.CheckedItems)
+            {
+                OpenFromFile(item.SubItems[7].Text);
+            }
+            DataSet_Update("Report");
         }
 
         /// <summary>

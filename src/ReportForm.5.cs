@@ -798,9 +798,9 @@ namespace DORDANOR
             string condition = grpRow.GID.ToString() + " - " + grpRow.Name;
             if (MessageBox.Show(this, string.Format(Program.GetLang("pw_Delete_0__"), condition), Program.GetLang("pw_TM_xAManagementProgram") + Resources.Version, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                // Removing the grid row deletes the bound group row. The group is saved first,
-                // then the stock tables.
-                sGroupDataGridView.Rows.Remove(sGroupDataGridView.CurrentRow);
+                // The group row is deleted (Mono's grid does not delete a bound row on Rows.Remove).
+                // The group is saved first, then the stock tables.
+                grpRow.Delete();
                 try
                 {
                     sGroupTableAdapter.Update(reportDataSet.SGroup);

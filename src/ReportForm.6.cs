@@ -245,6 +245,29 @@ namespace DORDANOR {
         }
 
         /// <summary>
+        /// Expand: the docked lists get the whole main window and shrink_ToolStrip shows, until
+        /// shrink puts both back.
+        /// </summary>
+        private void expand_L_toolStripButton_Click(object sender, EventArgs e) {
+            Dock_Expand(true);
+        }
+
+        private void expand_R_toolStripButton_Click(object sender, EventArgs e) {
+            Dock_Expand(true);
+        }
+
+        /// <summary>
+        /// Docked, only Panel2 (the lists) shows; expanded, the guider's side of the main window
+        /// is collapsed as well.
+        /// </summary>
+        internal void Dock_Expand(bool expand) {
+            MF_SplitContainer.Panel2Collapsed = false;
+            MF_SplitContainer.Panel1Collapsed = true;
+            Program.mf.MF_SplitContainer.Panel1Collapsed = expand;
+            shrink_ToolStrip.Visible = expand;
+        }
+
+        /// <summary>
         /// Once the container is taller than 210 px, the splitter is kept 200 px above the bottom
         /// edge. For example, height 500 gives SplitterDistance 300. At 210 or less it is left
         /// alone, so the top pane never gets a distance of 10 or less.

@@ -19,6 +19,10 @@ namespace DORDANOR
             InitializeComponent();
         }
 
+        delegate void UploadReport_Log_Info_Tip_Callback(string Info);
+        delegate void UploadReport_Log_Error_Tip_Callback(string Error);
+        delegate void DataSet_RefreshCallback(string Type);
+
         void UploadReport_Log_Info_Tip(string Info)
         {
             string Log_Info;
@@ -101,9 +105,9 @@ namespace DORDANOR
                 if (Type == "Report") { DataSet_NeedRefresh_Report_Dock = DataSet_NeedRefresh_Report = true;}
                 else if (Type == "Unit") { DataSet_NeedRefresh_Unit = true; NeedCopyPU = true;}
                 else if (Type == "PLU") { DataSet_NeedRefresh_PLU = true; NeedCopyPU = true;}
-                // Passing Focused means an undocked form that is not focused only sets the flags
+                // Passing ContainsFocus means an undocked form that is not focused only sets the flags
                 // above. The reload then waits until the form is entered.
-                DataSet_Refresh_DoAll(Focused);
+                DataSet_Refresh_DoAll(ContainsFocus);
             }
         }
 
@@ -113,6 +117,11 @@ namespace DORDANOR
             // refetched.
             DataSet_Refresh_DoAll(true, false);
         }
+
+        /// <summary>
+        /// Set by the main window for the report form that it docks: only the lists of Panel2 show.
+        /// </summary>
+        public bool mf_Docked = false;
 
         public void DataSet_Refresh_DoAll(bool fucosed, bool always = false)
         {
@@ -259,6 +268,49 @@ namespace DORDANOR
                     DataSet_NeedRefresh_PLU = false;
                 }
             }
+        }
+
+        /// <summary>
+        /// When NeedCopyPU is set, the PLU and Unit rows of the main database are written over the
+        /// report database's copies, which the AllLogs and AllStocks views join; then the flag is
+        /// cleared.
+        /// </summary>
+        void copyPUtable(OleDbConnection conn)
+        {
+            if (!NeedCopyPU) return;
+            using (DORDANORDataSet dsTmp = new DORDANORDataSet())
+            {
+                this.pluTableAdapter.Fill(dsTmp.PLU);
+                this.unitTableAdapter.Fill(dsTmp.Unit);
+                conn.Open();
+                using (OleDbCommand cmd = new OleDbCommand("DELETE FROM PLU", conn)) cmd.ExecuteNonQuery();
+                using (OleDbCommand cmd = new OleDbCommand("DELETE FROM Unit", conn)) cmd.ExecuteNonQuery();
+                foreach (DORDANORDataSet.PLURow r in dsTmp.PLU)
+                {
+                    using (OleDbCommand cmd = new OleDbCommand("INSERT INTO PLU (PLUID, Name, UnitID, Cost) VALUES (?, ?, ?, ?)", conn))
+                    {
+                        cmd.Parameters.AddWithValue("PLUID", r.PLUID);
+                        cmd.Parameters.AddWithValue("Name", r.Name);
+                        cmd.Parameters.AddWithValue("UnitID", r.UnitID);
+                        cmd.Parameters.AddWithValue("Cost", r.Cost);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                foreach (DORDANORDataSet.UnitRow r in dsTmp.Unit)
+                {
+                    using (OleDbCommand cmd = new OleDbCommand("INSERT INTO Unit (UnitID, Name, Punit, Pack, Pamount) VALUES (?, ?, ?, ?, ?)", conn))
+                    {
+                        cmd.Parameters.AddWithValue("UnitID", r.UnitID);
+                        cmd.Parameters.AddWithValue("Name", r.Name);
+                        cmd.Parameters.AddWithValue("Punit", r.Punit);
+                        cmd.Parameters.AddWithValue("Pack", r.Pack);
+                        cmd.Parameters.AddWithValue("Pamount", r.Pamount);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                conn.Close();
+            }
+            NeedCopyPU = false;
         }
 
         void DataSet_Update(string Type)

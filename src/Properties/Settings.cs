@@ -16,6 +16,17 @@ namespace DORDANOR.Properties {
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono saves a user setting that was never changed as an empty value (configEncoding then
+        /// reads back as ""), so each is set to its own value first.
+        /// </summary>
+        public override void Save() {
+            foreach (SettingsProperty p in Properties) {
+                if (p.Attributes[typeof(UserScopedSettingAttribute)] != null) this[p.Name] = this[p.Name];
+            }
+            base.Save();
+        }
+
         [ApplicationScopedSetting]
         [SpecialSetting(SpecialSetting.ConnectionString), DefaultSettingValue("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\Report.mdb")]
         public string ReportConnectionString {
