@@ -228,7 +228,11 @@ namespace DORDANOR.Tests
             Ui.Ok(f => Ui.Get<CheckBox[]>(f, "checkBoxes")[0].Checked = false);
             Ui.Click(Ui.Dock, "list_L_toolStripButton");
             Assert.IsFalse(Ui.Get<DataGridViewColumn>(Ui.Dock, "mACDataGridViewTextBoxColumn3").Visible);
+            // Saved: read back, with the settings that it did not change kept.
+            Properties.Settings.Default.Reload();
             Assert.IsFalse(Properties.Settings.Default.MFR_L_MAC);
+            Assert.AreEqual("utf-8", Properties.Settings.Default.configEncoding);
+            Assert.IsTrue(Properties.Settings.Default.MFR_R_Order);
             Properties.Settings.Default.MFR_L_MAC = true;
             Properties.Settings.Default.Save();
         }
