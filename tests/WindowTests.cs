@@ -61,6 +61,7 @@ namespace DORDANOR.Tests
             Ui.Click(Ui.Full, "allDefaultStock_Button");
         }
 
+        // No handler follows the list's selection: the buttons' state is updated as after a listing.
         static void Select(ListViewItem item)
         {
             item.Selected = true;
@@ -139,7 +140,10 @@ namespace DORDANOR.Tests
             StringAssert.Contains("Collision: FID = 1", F<TextBox>("ReportError_TextBox").Text);
             // The report is refreshed: the full window and the docked lists show the records.
             Assert.AreEqual(3, F<ReportDataSet>("reportDataSet").Log.Count);
-            Assert.AreEqual(6, Ui.Get<ReportDataSet>(Ui.Dock, "reportDataSet").AllLogs.Count);
+            ReportDataSet.AllLogsDataTable all = Ui.Get<ReportDataSet>(Ui.Dock, "reportDataSet").AllLogs;
+            Assert.AreEqual(6, all.Count);
+            // The unit names come from the main database's copy that copyPUtable writes.
+            Assert.AreEqual("kg", all.Rows.Cast<ReportDataSet.AllLogsRow>().First(r => r.Unit == 2).UnitName);
         }
 
         [Test]
