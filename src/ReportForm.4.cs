@@ -84,6 +84,14 @@ namespace DORDANOR
         }
 
         /// <summary>
+        /// The selected file decides whether its device can be given a stock table.
+        /// </summary>
+        private void listView_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            UpdateFolderUI();
+        }
+
+        /// <summary>
         /// 檢查檔案是否已被歸類
         /// </summary>
         /// <param name="item"></param>

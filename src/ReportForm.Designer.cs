@@ -1137,6 +1137,7 @@ namespace DORDANOR
             this.listView.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.listView_ItemCheck);
             this.listView.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.listView_ItemChecked);
             this.listView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listView_KeyDown);
+            this.listView.SelectedIndexChanged += new System.EventHandler(this.listView_SelectedIndexChanged);
             this.fileNameColumnHeader.Width = 120;
             this.macColumnHeader.Text = "MAC";
             this.pathColumnHeader.Width = 120;

@@ -61,11 +61,9 @@ namespace DORDANOR.Tests
             Ui.Click(Ui.Full, "allDefaultStock_Button");
         }
 
-        // No handler follows the list's selection: the buttons' state is updated as after a listing.
         static void Select(ListViewItem item)
         {
             item.Selected = true;
-            Ui.Call(Ui.Full, "UpdateFolderUI");
         }
 
         [Test]
