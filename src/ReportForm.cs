@@ -283,29 +283,17 @@ namespace DORDANOR
                 this.pluTableAdapter.Fill(dsTmp.PLU);
                 this.unitTableAdapter.Fill(dsTmp.Unit);
                 conn.Open();
-                using (OleDbCommand cmd = new OleDbCommand("DELETE FROM PLU", conn)) cmd.ExecuteNonQuery();
-                using (OleDbCommand cmd = new OleDbCommand("DELETE FROM Unit", conn)) cmd.ExecuteNonQuery();
-                foreach (DORDANORDataSet.PLURow r in dsTmp.PLU)
+                foreach (System.Data.DataTable table in new System.Data.DataTable[] { dsTmp.PLU, dsTmp.Unit })
                 {
-                    using (OleDbCommand cmd = new OleDbCommand("INSERT INTO PLU (PLUID, Name, UnitID, Cost) VALUES (?, ?, ?, ?)", conn))
+                    using (OleDbCommand cmd = new OleDbCommand("DELETE FROM [" + table.TableName + "]", conn)) cmd.ExecuteNonQuery();
+                    string marks = string.Join(", ", Array.ConvertAll(new string[table.Columns.Count], m => "?"));
+                    foreach (System.Data.DataRow r in table.Rows)
                     {
-                        cmd.Parameters.AddWithValue("PLUID", r.PLUID);
-                        cmd.Parameters.AddWithValue("Name", r.Name);
-                        cmd.Parameters.AddWithValue("UnitID", r.UnitID);
-                        cmd.Parameters.AddWithValue("Cost", r.Cost);
-                        cmd.ExecuteNonQuery();
-                    }
-                }
-                foreach (DORDANORDataSet.UnitRow r in dsTmp.Unit)
-                {
-                    using (OleDbCommand cmd = new OleDbCommand("INSERT INTO Unit (UnitID, Name, Punit, Pack, Pamount) VALUES (?, ?, ?, ?, ?)", conn))
-                    {
-                        cmd.Parameters.AddWithValue("UnitID", r.UnitID);
-                        cmd.Parameters.AddWithValue("Name", r.Name);
-                        cmd.Parameters.AddWithValue("Punit", r.Punit);
-                        cmd.Parameters.AddWithValue("Pack", r.Pack);
-                        cmd.Parameters.AddWithValue("Pamount", r.Pamount);
-                        cmd.ExecuteNonQuery();
+                        using (OleDbCommand cmd = new OleDbCommand("INSERT INTO [" + table.TableName + "] VALUES (" + marks + ")", conn))
+                        {
+                            foreach (object value in r.ItemArray) cmd.Parameters.AddWithValue("?", value);
+                            cmd.ExecuteNonQuery();
+                        }
                     }
                 }
                 conn.Close();
