@@ -58,10 +58,6 @@ namespace DORDANOR {
         private System.Windows.Forms.DataGridViewTextBoxColumn text3DataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewTextBoxColumn text4DataGridViewTextBoxColumn3;
         private System.Windows.Forms.DataGridViewTextBoxColumn coFIDDataGridViewTextBoxColumn3;
-        /// <summary>
-        /// 儲存用的StockItemSave_Filter的Filter條件
-        /// </summary>
-        private string StockItemSave_Filter;
 
         /// <summary>
         /// Lets staff choose which sales-record (left list) columns are shown, then saves the
@@ -246,6 +242,29 @@ namespace DORDANOR {
 
         private void shrink_Click(object sender, EventArgs e) {
             Program.mf.m_guiderForm.expand_normal();
+        }
+
+        /// <summary>
+        /// Expand: the docked lists get the whole main window and shrink_ToolStrip shows, until
+        /// shrink puts both back.
+        /// </summary>
+        private void expand_L_toolStripButton_Click(object sender, EventArgs e) {
+            Dock_Expand(true);
+        }
+
+        private void expand_R_toolStripButton_Click(object sender, EventArgs e) {
+            Dock_Expand(true);
+        }
+
+        /// <summary>
+        /// Docked, only Panel2 (the lists) shows; expanded, the guider's side of the main window
+        /// is collapsed as well.
+        /// </summary>
+        internal void Dock_Expand(bool expand) {
+            MF_SplitContainer.Panel2Collapsed = false;
+            MF_SplitContainer.Panel1Collapsed = true;
+            Program.mf.MF_SplitContainer.Panel1Collapsed = expand;
+            shrink_ToolStrip.Visible = expand;
         }
 
         /// <summary>
