@@ -15,8 +15,8 @@
 #include <termios.h>
 #include <unistd.h>
 
-static char *lines[100000];
-static int count;
+static char **lines;
+static int count, cap;
 
 /* Whether the line's first field is tag. */
 static int is(const char *line, const char *tag)
@@ -48,7 +48,9 @@ int main(int argc, char **argv)
     char *line = NULL;
     size_t size = 0;
     ssize_t len;
-    while (count < 100000 && (len = getline(&line, &size, tms)) >= 0) {
+    while ((len = getline(&line, &size, tms)) >= 0) {
+        if (count == cap && !(lines = realloc(lines, (cap = cap ? 2 * cap : 256) * sizeof *lines)))
+            return 1;
         while (len > 0 && (line[len - 1] == '\n' || line[len - 1] == '\r'))
             line[--len] = '\0';
         lines[count++] = strdup(line);
