@@ -406,8 +406,8 @@ namespace DORDANOR
             // 
             // logBindingSource
             // 
-            this.logBindingSource.DataSource = this.deviceBindingSource;
-            this.logBindingSource.DataMember = "FK_Device_Log";
+            this.logBindingSource.DataSource = this.reportDataSet;
+            this.logBindingSource.DataMember = "Log";
             // 
             // logItemBindingSource
             // 
