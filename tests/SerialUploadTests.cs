@@ -128,18 +128,6 @@ namespace DORDANOR.Tests
             get { return Ui.Get<TextBox>(Ui.Full, "ReportError_TextBox").Text; }
         }
 
-        static ReportDataSet Db()
-        {
-            ReportDataSet ds = new ReportDataSet();
-            new SGroupTableAdapter().Fill(ds.SGroup);
-            new DeviceTableAdapter().Fill(ds.Device);
-            new LogTableAdapter().Fill(ds.Log);
-            new LogItemTableAdapter().Fill(ds.LogItem);
-            new StockTableAdapter().Fill(ds.Stock);
-            new StockItemTableAdapter().Fill(ds.StockItem);
-            return ds;
-        }
-
         [Test]
         public void Registered_device_records_saved_and_a_second_upload_stores_nothing_new()
         {
@@ -148,7 +136,7 @@ namespace DORDANOR.Tests
             Upload();
             Assert.AreEqual(Program.GetLang("pw_OperationSuccess"), message);
             Assert.AreEqual("Success: 2 FID, device 001122334455", Info);
-            ReportDataSet db = Db();
+            ReportDataSet db = Ui.Db();
             Assert.AreEqual(new[] { 1, 2 }, db.Log.Rows.Cast<ReportDataSet.LogRow>().Select(l => l.FID).OrderBy(f => f).ToArray());
             Assert.IsTrue(db.Log.Rows.Cast<ReportDataSet.LogRow>().All(l => l.MAC == "001122334455" && l.DateTime == new DateTime(2026, 12, 14, 10, 0, l.FID)));
             // The firmware gives the cost (V3.00A and later).
@@ -160,7 +148,7 @@ namespace DORDANOR.Tests
             Upload();
             Assert.AreEqual(Program.GetLang("pw_OperationSuccess"), message);
             Assert.AreEqual("Success: 0 FID, device 001122334455", Info);
-            db = Db();
+            db = Ui.Db();
             Assert.AreEqual(2, db.Log.Count);
             Assert.AreEqual(2, db.LogItem.Count);
             Assert.AreEqual(-5m, db.StockItem.FindByGIDPLU(1, 9999999).Amount);
@@ -174,7 +162,7 @@ namespace DORDANOR.Tests
             Upload();
             Assert.AreEqual("Success: 1 FID, device 001122334455", Info);
             // PLU 5 is not in the main database: the scale's PLU line gives its cost, 3.50 x 2.
-            Assert.AreEqual(7.00m, ((ReportDataSet.LogItemRow)Db().LogItem.Rows[0]).Cost);
+            Assert.AreEqual(7.00m, ((ReportDataSet.LogItemRow)Ui.Db().LogItem.Rows[0]).Cost);
         }
 
         [Test]
@@ -184,7 +172,7 @@ namespace DORDANOR.Tests
             Scale("V3.00A", 85, Rec(1, 9999999, "1", "0"), Rec(4, 9999999, "1", "0"));
             Upload();
             StringAssert.Contains("Lost: FID = 2 ~ 3, device 001122334455", Errors);
-            Assert.AreEqual(4, Db().Device.FindByMAC("001122334455").FIDed);
+            Assert.AreEqual(4, Ui.Db().Device.FindByMAC("001122334455").FIDed);
         }
 
         [Test]
@@ -193,7 +181,7 @@ namespace DORDANOR.Tests
             Scale("V3.00A", 102, Rec(1, 9999999, "1", "0"));
             Upload("Counter");
             Assert.AreEqual(Program.GetLang("pw_OperationSuccess"), message);
-            ReportDataSet db = Db();
+            ReportDataSet db = Ui.Db();
             ReportDataSet.SGroupRow g = db.SGroup.Rows.Cast<ReportDataSet.SGroupRow>().Single(r => r.Name == "Counter");
             Assert.AreEqual(2, g.GID);
             ReportDataSet.DeviceRow d = db.Device.FindByMAC("001122334466");
@@ -209,7 +197,7 @@ namespace DORDANOR.Tests
             Upload();
             StringAssert.StartsWith(Program.GetLang("pw_Error_OperationFailed"), message);
             Assert.IsFalse(Ui.Get<SerialPort>(Ui.Full, "serialPort").IsOpen);
-            Assert.AreEqual(0, Db().Log.Count);
+            Assert.AreEqual(0, Ui.Db().Log.Count);
         }
     }
 }

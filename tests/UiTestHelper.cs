@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using DORDANOR.ReportDataSetTableAdapters;
 
 namespace DORDANOR.Tests
 {
@@ -154,6 +155,22 @@ namespace DORDANOR.Tests
                 Click(f, "okButton");
                 return f.DialogResult;
             });
+        }
+
+        /// <summary>
+        /// The report database as it is saved.
+        /// </summary>
+        internal static ReportDataSet Db()
+        {
+            ReportDataSet ds = new ReportDataSet();
+            new SGroupTableAdapter().Fill(ds.SGroup);
+            new DeviceTableAdapter().Fill(ds.Device);
+            new LogTableAdapter().Fill(ds.Log);
+            new LogItemTableAdapter().Fill(ds.LogItem);
+            new StockTableAdapter().Fill(ds.Stock);
+            new StockItemTableAdapter().Fill(ds.StockItem);
+            new ExprTableAdapter().Fill(ds.Expr);
+            return ds;
         }
     }
 }

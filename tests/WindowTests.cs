@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
-using DORDANOR.ReportDataSetTableAdapters;
 
 namespace DORDANOR.Tests
 {
@@ -30,19 +29,6 @@ namespace DORDANOR.Tests
             string path = Path.Combine(Ui.Dir, name);
             File.WriteAllText(path, s);
             return path;
-        }
-
-        static ReportDataSet Db()
-        {
-            ReportDataSet ds = new ReportDataSet();
-            new SGroupTableAdapter().Fill(ds.SGroup);
-            new DeviceTableAdapter().Fill(ds.Device);
-            new LogTableAdapter().Fill(ds.Log);
-            new LogItemTableAdapter().Fill(ds.LogItem);
-            new StockTableAdapter().Fill(ds.Stock);
-            new StockItemTableAdapter().Fill(ds.StockItem);
-            new ExprTableAdapter().Fill(ds.Expr);
-            return ds;
         }
 
         static T F<T>(string name) { return Ui.Get<T>(Ui.Full, name); }
@@ -107,7 +93,7 @@ namespace DORDANOR.Tests
             Ui.Click(Ui.Full, "specifyStock_Button");
             Ui.Click(Ui.Full, "allDefaultStock_Button");
 
-            ReportDataSet db = Db();
+            ReportDataSet db = Ui.Db();
             Assert.AreEqual(1, db.Device.FindByMAC("001122334455").GID);
             Assert.AreEqual("★Shop★No85★3", db.Device.FindByMAC("001122334455").Name);
             Assert.AreEqual(2, db.Device.FindByMAC("001122334456").GID);
@@ -126,7 +112,7 @@ namespace DORDANOR.Tests
             Assert.IsFalse(List.Items[3].Checked);
             Ui.Click(Ui.Full, "importButton");
 
-            ReportDataSet db = Db();
+            ReportDataSet db = Ui.Db();
             CollectionAssert.AreEquivalent(new[] { 1, 2, 5 }, db.Log.Rows.Cast<ReportDataSet.LogRow>().Select(r => r.FID));
             Assert.AreEqual(6, db.LogItem.Count);
             Assert.AreEqual(5, db.Device.FindByMAC("001122334455").FIDed);
@@ -150,7 +136,7 @@ namespace DORDANOR.Tests
             Attach(Tms("a.tms", 85, 1, 14));
             Ui.Ok(f => Ui.Get<TextBox>(f, "nameTextBox").Text = "Bar");
             Ui.Click(Ui.Full, "bindingNavigatorAddNewItem5");
-            Assert.AreEqual("Bar", Db().SGroup.FindByGID(2).Name);
+            Assert.AreEqual("Bar", Ui.Db().SGroup.FindByGID(2).Name);
 
             ToolStripItem delete = F<ToolStripItem>("bindingNavigatorDeleteItem5");
             Ui.Row(Ui.Full, "sGroupDataGridView", "GID", 1);
@@ -159,8 +145,8 @@ namespace DORDANOR.Tests
             Assert.IsTrue(delete.Enabled);
             Ui.Answer(f => DialogResult.Yes);
             Ui.Click(Ui.Full, "bindingNavigatorDeleteItem5");
-            Assert.IsNull(Db().SGroup.FindByGID(2));
-            Assert.IsNotNull(Db().SGroup.FindByGID(1));
+            Assert.IsNull(Ui.Db().SGroup.FindByGID(2));
+            Assert.IsNotNull(Ui.Db().SGroup.FindByGID(1));
         }
 
         [Test]
@@ -172,7 +158,7 @@ namespace DORDANOR.Tests
             Ui.Row(Ui.Full, "tableDataGridView", "MAC", "001122334455");
             Ui.Ok(f => Ui.Get<ComboBox>(f, "sGroupComboBox").SelectedValue = 2);
             Ui.Click(Ui.Full, "editTolStripButton");
-            Assert.AreEqual(2, Db().Device.FindByMAC("001122334455").GID);
+            Assert.AreEqual(2, Ui.Db().Device.FindByMAC("001122334455").GID);
             // The group that is now used can no longer be deleted.
             Ui.Row(Ui.Full, "sGroupDataGridView", "GID", 2);
             Assert.IsFalse(F<ToolStripItem>("bindingNavigatorDeleteItem5").Enabled);
@@ -188,9 +174,9 @@ namespace DORDANOR.Tests
             F<CheckBox>("groupCheckBox").Checked = true;
             F<ComboBox>("groupComboBox").SelectedValue = 1;
             Ui.Click(Ui.Full, "filterButton");
-            Assert.AreEqual(new[] { "[Log].[DateTime]", "[SGroup].[GID]" }, Db().Expr.Rows.Cast<ReportDataSet.ExprRow>().Select(r => r.Field).ToArray());
-            Assert.AreEqual("2026/12/14 00:00:00", Db().Expr[0].Expr1);
-            Assert.AreEqual("2026/12/14 23:59:59", Db().Expr[0].Expr2);
+            Assert.AreEqual(new[] { "[Log].[DateTime]", "[SGroup].[GID]" }, Ui.Db().Expr.Rows.Cast<ReportDataSet.ExprRow>().Select(r => r.Field).ToArray());
+            Assert.AreEqual("2026/12/14 00:00:00", Ui.Db().Expr[0].Expr1);
+            Assert.AreEqual("2026/12/14 23:59:59", Ui.Db().Expr[0].Expr2);
             Assert.IsTrue(F<Button>("filterDoButton").Enabled);
 
             Ui.Click(Ui.Full, "filterDoButton");
@@ -203,7 +189,7 @@ namespace DORDANOR.Tests
             string text = F<Control>("reportViewer1").Text;
             StringAssert.Contains("Unit_Weight: " + units.FindByUnitID(2).Name, text);
             StringAssert.Contains("Unit_Count: " + units.FindByUnitID(1).Name, text);
-            StringAssert.Contains("[SGroup].[GID]", "" + Db().Expr[1].Field);
+            StringAssert.Contains("[SGroup].[GID]", "" + Ui.Db().Expr[1].Field);
 
             F<CheckBox>("pluCheckBox").Checked = true;
             F<ComboBox>("pluComboBox").SelectedValue = 9999998;
