@@ -274,6 +274,8 @@ namespace DORDANOR
                             reportDataSet.Device.AddDeviceRow(devRow);
                             deviceTableAdapter.Update(reportDataSet.Device);
                             DataSet_Update("Report");
+                            // The update may have reloaded the tables, so the row is taken again.
+                            devRow = reportDataSet.Device.FindByMAC(device_MAC);
                         }
                         else
                         {

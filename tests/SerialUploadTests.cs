@@ -90,7 +90,8 @@ namespace DORDANOR.Tests
         }
 
         // Chooses the port and presses Upload. DeviceSelForm is answered with a new group named
-        // newGroup; each message box with OK, its text kept in message.
+        // newGroup, and the focus goes back to the window when it closes, as a window manager
+        // does (Xvfb has none); each message box is answered with OK, its text kept in message.
         void Upload(string newGroup = null)
         {
             ComboBox box = Ui.Get<ComboBox>(Ui.Full, "serialComboBox");
@@ -108,6 +109,8 @@ namespace DORDANOR.Tests
                         {
                             d.newRadioButton.Checked = true;
                             d.nameTextBox.Text = newGroup;
+                            Control back = Ui.Full.ActiveControl;
+                            d.VisibleChanged += delegate { if (!d.Visible) back.Focus(); };
                         }
                         else message = Ui.Get<string>(f, "msgbox_text");
                         f.DialogResult = DialogResult.OK;
