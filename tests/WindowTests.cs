@@ -131,6 +131,21 @@ namespace DORDANOR.Tests
         }
 
         [Test]
+        public void Import_saves_nothing_of_a_file_that_stopped_on_an_error()
+        {
+            string bad = Tms("a.tms", 85, 1, 14);
+            File.AppendAllText(bad, "REP\t26\t12\t15\n");
+            Attach(bad, Tms("b.tms", 86, 1, 14));
+            Ui.Click(Ui.Full, "importButton");
+
+            ReportDataSet db = Ui.Db();
+            Assert.AreEqual(new[] { "001122334456" }, db.Log.Rows.Cast<ReportDataSet.LogRow>().Select(r => r.MAC).ToArray());
+            Assert.AreEqual(0, db.Device.FindByMAC("001122334455").FIDed);
+            Assert.AreEqual(-3m, db.StockItem.FindByGIDPLU(1, 9999999).Amount);
+            Assert.AreEqual(2, db.Stock.Count);
+        }
+
+        [Test]
         public void Group_added_and_unused_one_deleted()
         {
             Attach(Tms("a.tms", 85, 1, 14));
