@@ -119,6 +119,7 @@ namespace DORDANOR
             // keeps its designer visibility.
             this.classDataGridViewTextBoxColumn3.Visible = Properties.Settings.Default.MFR_L_AffiliatedClass;
             this.coFIDDataGridViewTextBoxColumn3.Visible = Properties.Settings.Default.MFR_L_RelatedFID;
+            this.costDataGridViewTextBoxColumn3.Visible = Properties.Settings.Default.MFR_L_Cost;
             this.dateTimeDataGridViewTextBoxColumn3.Visible = Properties.Settings.Default.MFR_L_DateTime;
             this.deptDataGridViewTextBoxColumn3.Visible = Properties.Settings.Default.MFR_L_AffiliatedDept;
             this.fIDDataGridViewTextBoxColumn3.Visible = Properties.Settings.Default.MFR_L_FID;

@@ -228,7 +228,7 @@ namespace DORDANOR.Tests
         [Test]
         public void Column_chooser_saves_its_settings()
         {
-            Ui.Ok(f => Ui.Get<CheckBox[]>(f, "checkBoxes")[0].Checked = false);
+            Ui.Ok(f => Ui.Get<CheckBox[]>(f, "checkBoxes")[0].Checked = Ui.Get<CheckBox[]>(f, "checkBoxes")[16].Checked = false);
             Ui.Click(Ui.Dock, "list_L_toolStripButton");
             Assert.IsFalse(Ui.Get<DataGridViewColumn>(Ui.Dock, "mACDataGridViewTextBoxColumn3").Visible);
             // Saved: read back, with the settings that it did not change kept.
@@ -236,7 +236,11 @@ namespace DORDANOR.Tests
             Assert.IsFalse(Properties.Settings.Default.MFR_L_MAC);
             Assert.AreEqual("utf-8", Properties.Settings.Default.configEncoding);
             Assert.IsTrue(Properties.Settings.Default.MFR_R_Order);
-            Properties.Settings.Default.MFR_L_MAC = true;
+            // A newly opened report form applies them.
+            Ui.Stop();
+            Ui.Start();
+            Assert.IsFalse(Ui.Get<DataGridViewColumn>(Ui.Dock, "costDataGridViewTextBoxColumn3").Visible);
+            Properties.Settings.Default.MFR_L_MAC = Properties.Settings.Default.MFR_L_Cost = true;
             Properties.Settings.Default.Save();
         }
 
