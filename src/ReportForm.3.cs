@@ -13,6 +13,8 @@ namespace DORDANOR
     {
         private void ReportForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // Mono's Validate does not end a cell edit, so an expression being typed is ended here.
+            this.exprDataGridView.EndEdit();
             this.Validate();
 
             try

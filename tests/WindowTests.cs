@@ -214,6 +214,19 @@ namespace DORDANOR.Tests
         }
 
         [Test]
+        public void Expression_cell_being_edited_saved_on_close()
+        {
+            Ui.Click(Ui.Full, "filterButton");
+            DataGridView grid = F<DataGridView>("exprDataGridView");
+            Ui.Front(grid);
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "OR";
+            Ui.Full.Close();
+            Assert.AreEqual("OR", Ui.Db().Expr[0].AndOr);
+        }
+
+        [Test]
         public void Stock_dialog_changes_the_grid()
         {
             Attach(Tms("a.tms", 85, 1, 14));
