@@ -774,5 +774,13 @@ namespace DORDANOR
             NeedFilter();
             this.exprTableAdapter.Update(this.reportDataSet.Expr);
         }
+
+        /// <summary>
+        /// The expression list's Delete (the navigator deletes the row itself) changes the filter.
+        /// </summary>
+        private void exprDeleteToolStripButton_Click(object sender, EventArgs e)
+        {
+            NeedFilter();
+        }
     }
 }

@@ -1045,6 +1045,7 @@ namespace DORDANOR
             this.bindingNavigator6.Name = "bindingNavigator6";
             this.editToolStripButton.Click += new System.EventHandler(this.editToolStripButton_Click);
             this.exprClearToolStripButton.Click += new System.EventHandler(this.clearToolStripButton_Click);
+            this.bindingNavigatorDeleteItem6.Click += new System.EventHandler(this.exprDeleteToolStripButton_Click);
             // 
             // bindingNavigator7
             // 

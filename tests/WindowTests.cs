@@ -211,6 +211,12 @@ namespace DORDANOR.Tests
             Ui.Click(Ui.Full, "filterButton");
             Ui.Click(Ui.Full, "filterDoButton");
             Assert.AreEqual(9999998, F<ReportDataSet>("reportDataSet").ResultLogs.Rows.Cast<ReportDataSet.ResultLogsRow>().Single().PLU);
+
+            // Deleting the date expression makes the filter stale; run again, it lists both days.
+            Ui.Row(Ui.Full, "exprDataGridView", "Field", "[Log].[DateTime]");
+            Ui.Click(Ui.Full, "bindingNavigatorDeleteItem6");
+            Ui.Click(Ui.Full, "filterDoButton");
+            CollectionAssert.AreEquivalent(new[] { 1, 2 }, F<ReportDataSet>("reportDataSet").ResultLogs.Rows.Cast<ReportDataSet.ResultLogsRow>().Select(r => r.FID));
         }
 
         [Test]
