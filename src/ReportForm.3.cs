@@ -497,8 +497,8 @@ namespace DORDANOR
 
             DateTime from = fromDatePicker.Value.Date + fromTimePicker.Value.TimeOfDay;
             DateTime to = toDatePicker.Value.Date + toTimePicker.Value.TimeOfDay;
-            AddExpr("[Log].[DateTime]", "BETWEEN", from.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture),
-                    to.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), Program.GetLang("pw_DateTime"));
+            AddExpr("[Log].[DateTime]", "BETWEEN", from.ToString(ExprForm.DateFormat, CultureInfo.InvariantCulture),
+                    to.ToString(ExprForm.DateFormat, CultureInfo.InvariantCulture), Program.GetLang("pw_DateTime"));
             if (groupCheckBox.Checked && groupComboBox.SelectedValue != null)
             {
                 AddExpr("[SGroup].[GID]", "=", groupComboBox.SelectedValue.ToString(), "", Program.GetLang("pw_StockTable") + " = " + groupComboBox.Text);
