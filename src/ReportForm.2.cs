@@ -79,10 +79,10 @@ namespace DORDANOR
             this.amountDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_Amount;
             this.sTakingTimeDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_LastStocktaking;
             this.spoilageDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_Spoilage;
-            this.inAmountDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_SafetyStock;
-            this.inMoneyDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_LowStock;
-            this.safetyStockDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_psAmount;
-            this.lowStockDataGridViewCheckBoxColumn4.Visible = Properties.Settings.Default.MFR_R_psMoney;
+            this.inAmountDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_psAmount;
+            this.inMoneyDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_psMoney;
+            this.safetyStockDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_SafetyStock;
+            this.lowStockDataGridViewCheckBoxColumn4.Visible = Properties.Settings.Default.MFR_R_LowStock;
             this.orderDataGridViewTextBoxColumn4.Visible = Properties.Settings.Default.MFR_R_Order;
             //
             #endregion

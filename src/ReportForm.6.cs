@@ -228,10 +228,10 @@ namespace DORDANOR {
                     Properties.Settings.Default.MFR_R_Amount = amountDataGridViewTextBoxColumn4.Visible;
                     Properties.Settings.Default.MFR_R_LastStocktaking = sTakingTimeDataGridViewTextBoxColumn4.Visible;
                     Properties.Settings.Default.MFR_R_Spoilage = spoilageDataGridViewTextBoxColumn4.Visible;
-                    Properties.Settings.Default.MFR_R_SafetyStock = inAmountDataGridViewTextBoxColumn4.Visible;
-                    Properties.Settings.Default.MFR_R_LowStock = inMoneyDataGridViewTextBoxColumn4.Visible;
-                    Properties.Settings.Default.MFR_R_psAmount = safetyStockDataGridViewTextBoxColumn4.Visible;
-                    Properties.Settings.Default.MFR_R_psMoney = lowStockDataGridViewCheckBoxColumn4.Visible;
+                    Properties.Settings.Default.MFR_R_psAmount = inAmountDataGridViewTextBoxColumn4.Visible;
+                    Properties.Settings.Default.MFR_R_psMoney = inMoneyDataGridViewTextBoxColumn4.Visible;
+                    Properties.Settings.Default.MFR_R_SafetyStock = safetyStockDataGridViewTextBoxColumn4.Visible;
+                    Properties.Settings.Default.MFR_R_LowStock = lowStockDataGridViewCheckBoxColumn4.Visible;
                     Properties.Settings.Default.MFR_R_Order = orderDataGridViewTextBoxColumn4.Visible;
 
                     Properties.Settings.Default.Save();

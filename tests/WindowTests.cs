@@ -255,11 +255,15 @@ namespace DORDANOR.Tests
             Assert.IsFalse(Properties.Settings.Default.MFR_L_MAC);
             Assert.AreEqual("utf-8", Properties.Settings.Default.configEncoding);
             Assert.IsTrue(Properties.Settings.Default.MFR_R_Order);
-            // A newly opened report form applies them.
+            // A newly opened report form applies them, each to its own column.
+            Properties.Settings.Default.MFR_R_SafetyStock = false;
+            Properties.Settings.Default.Save();
             Ui.Stop();
             Ui.Start();
             Assert.IsFalse(Ui.Get<DataGridViewColumn>(Ui.Dock, "costDataGridViewTextBoxColumn3").Visible);
-            Properties.Settings.Default.MFR_L_MAC = Properties.Settings.Default.MFR_L_Cost = true;
+            Assert.IsFalse(Ui.Get<DataGridViewColumn>(Ui.Dock, "safetyStockDataGridViewTextBoxColumn4").Visible);
+            Assert.IsTrue(Ui.Get<DataGridViewColumn>(Ui.Dock, "inAmountDataGridViewTextBoxColumn4").Visible);
+            Properties.Settings.Default.MFR_L_MAC = Properties.Settings.Default.MFR_L_Cost = Properties.Settings.Default.MFR_R_SafetyStock = true;
             Properties.Settings.Default.Save();
         }
 
