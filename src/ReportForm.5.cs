@@ -660,7 +660,13 @@ namespace DORDANOR
                                 DataSet_Refresh("Report");
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception)
+                        {
+                            // A field that does not parse, or a failed save, keeps nothing and
+                            // ends in the error message below, not the success one.
+                            DataSet_Refresh("Report");
+                            throw;
+                        }
                     }
                     finally
                     {

@@ -169,6 +169,17 @@ namespace DORDANOR.Tests
         }
 
         [Test]
+        public void A_field_that_is_no_number_fails_the_upload_and_keeps_nothing()
+        {
+            Register("001122334455");
+            Scale("V3.00A", 85, Rec(1, 9999999, "3", "1.25"), Rec(2, 9999999, "x", "0.80"));
+            Upload();
+            StringAssert.StartsWith(Program.GetLang("pw_Error_OperationFailed"), message);
+            Assert.IsFalse(Ui.Get<ReportDataSet>(Ui.Full, "reportDataSet").HasChanges());
+            Assert.AreEqual(0, Ui.Db().Log.Count);
+        }
+
+        [Test]
         public void A_gap_in_the_FIDs_is_logged_as_lost()
         {
             Register("001122334455");
