@@ -419,9 +419,15 @@ namespace DORDANOR
                         this.stockTableAdapter.Update(this.reportDataSet.Stock);
                     }
                 }
+                else
+                {
+                    // A file that stopped part way leaves none of its rows pending.
+                    DataSet_Refresh("Report");
+                }
             }
             catch (Exception ex)
             {
+                DataSet_Refresh("Report");
                 MessageBox.Show(this, Program.GetLang("pw_Error_OperationFailed") + System.Environment.NewLine + System.Environment.NewLine
                                 + ex.Message,
                             Program.GetLang("pw_TM_xAManagementProgram") + Properties.Resources.Version, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -134,8 +134,8 @@ namespace DORDANOR
         {
             foreach (ListViewItem item in listView.CheckedItems)
             {
-                // Each file starts from the saved tables, so rows left pending by a file that
-                // stopped on an error, or stale after a change elsewhere, are not saved with it.
+                // Each file starts from the saved tables, so rows stale after a change elsewhere
+                // are not saved with it.
                 DataSet_Refresh_Do("Report", true);
                 OpenFromFile(item.SubItems[7].Text);
             }

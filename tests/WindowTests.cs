@@ -143,6 +143,14 @@ namespace DORDANOR.Tests
             Assert.AreEqual(0, db.Device.FindByMAC("001122334455").FIDed);
             Assert.AreEqual(-3m, db.StockItem.FindByGIDPLU(1, 9999999).Amount);
             Assert.AreEqual(2, db.Stock.Count);
+            // Nor does it leave them pending in the window, nor does a field that is no number.
+            Ui.Call(Ui.Full, "OpenFromFile", bad);
+            Assert.IsFalse(F<ReportDataSet>("reportDataSet").HasChanges());
+            string wrong = Tms("c.tms", 85, 1, 14, 2, 15);
+            File.WriteAllText(wrong, File.ReadAllText(wrong).Replace("\t2\t1\t7\n", "\t2\tx\t7\n"));
+            Ui.Answer(f => DialogResult.OK);
+            Ui.Call(Ui.Full, "OpenFromFile", wrong);
+            Assert.IsFalse(F<ReportDataSet>("reportDataSet").HasChanges());
         }
 
         [Test]
