@@ -245,6 +245,7 @@ namespace DORDANOR
                     for(int i = 0; i < DefaultPLUs.Length / 2; i++)
                     {
                         int PLUID = int.Parse(DefaultPLUs[i*2]);
+                        pluDefault[i] = new SimComboVD_No { Value = PLUID, Display = DefaultPLUs[i*2 + 1] };
                         // Rows already loaded from the database win, and a default is added only
                         // for a missing PLUID. Added rows exist only in this dataset until it is
                         // saved.
