@@ -656,12 +656,14 @@ namespace DORDANOR
         /// <param name="e"></param>
         private void fileButton_Click(object sender, EventArgs e)
         {
-            OpenFileDialog fileDialog = new OpenFileDialog();
-            fileDialog.CheckFileExists = true;
-            fileDialog.Filter = Program.GetLang("pw_TMSFile___TMS____tms_AllFile_________");
-            if (fileDialog.ShowDialog(this) == DialogResult.OK)
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
             {
-                Addfile(fileDialog.FileName);
+                fileDialog.CheckFileExists = true;
+                fileDialog.Filter = Program.GetLang("pw_TMSFile___TMS____tms_AllFile_________");
+                if (fileDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Addfile(fileDialog.FileName);
+                }
             }
             UpdateFolderUI();
         }
