@@ -1097,7 +1097,7 @@ namespace DORDANOR
             this.bindingNavigator8.Name = "bindingNavigator8";
             this.list_R_toolStripButton.Click += new System.EventHandler(this.list_R_toolStripButton_Click);
             this.expand_R_toolStripButton.Click += new System.EventHandler(this.expand_R_toolStripButton_Click);
-            this.piecesInPackage_ToolStripButton.Click += new System.EventHandler(this.toolStripButton13_Click);
+            this.piecesInPackage_ToolStripButton.Click += new System.EventHandler(this.piecesInPackage_ToolStripButton_Click);
             this.editStock2_ToolStripButton.Click += new System.EventHandler(this.editStockSim_ToolStripButton_Click);
             this.ExcelSCV2_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV2_ToolStripButton_Click);
             // 
@@ -1199,7 +1199,7 @@ namespace DORDANOR
             // 
             this.specifyStock_Button.AutoSize = true;
             this.specifyStock_Button.Name = "specifyStock_Button";
-            this.specifyStock_Button.Click += new System.EventHandler(this.existStock_Button_Click);
+            this.specifyStock_Button.Click += new System.EventHandler(this.specifyStock_Button_Click);
             // 
             // importButton
             // 
@@ -1371,7 +1371,7 @@ namespace DORDANOR
             this.pluComboBox.Width = 220;
             this.pluComboBox.FormattingEnabled = true;
             this.pluComboBox.Name = "pluComboBox";
-            this.pluComboBox.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.pluComboBox_Format_1);
+            this.pluComboBox.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.pluComboBox_Format);
             // 
             // filterButton
             // 

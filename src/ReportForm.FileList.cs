@@ -550,7 +550,7 @@ namespace DORDANOR
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void existStock_Button_Click(object sender, System.EventArgs e)
+        private void specifyStock_Button_Click(object sender, System.EventArgs e)
         {
             ListViewItem item = GetCurrentItem();
             if (item == null)

@@ -283,7 +283,7 @@ namespace DORDANOR {
         /// CoPLU is refilled after the box/piece dialog closes whatever its result, because the
         /// dialog may have changed the links. The refill must come before DataSet_Update("CoPLU").
         /// </summary>
-        private void toolStripButton13_Click(object sender, EventArgs e) {
+        private void piecesInPackage_ToolStripButton_Click(object sender, EventArgs e) {
             using (BoxPcsForm f = new BoxPcsForm()) {
                 f.ShowDialog(this);
                 coPLUTableAdapter.Fill(reportDataSet.CoPLU);
@@ -303,10 +303,10 @@ namespace DORDANOR {
         /// Shows each PLU as "PLUID - Name", e.g. "12 - Cola". A null list item keeps the default
         /// text.
         /// </summary>
-        private void pluComboBox_Format_1(object sender, ListControlConvertEventArgs e) {
-            System.Data.DataRowView dj = ((System.Data.DataRowView)e.ListItem);
-            if (dj != null) {
-                e.Value = string.Format("{0} - {1}", dj["PLUID"], dj["Name"]);
+        private void pluComboBox_Format(object sender, ListControlConvertEventArgs e) {
+            System.Data.DataRowView dr = (System.Data.DataRowView)e.ListItem;
+            if (dr != null) {
+                e.Value = string.Format("{0} - {1}", dr["PLUID"], dr["Name"]);
             }
         }
 
