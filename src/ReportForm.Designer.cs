@@ -179,7 +179,7 @@ namespace DORDANOR
             this.lowStockDataGridViewCheckBoxColumn4 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.orderDataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.allStocksDataGridView = new System.Windows.Forms.DataGridView();
-            this.editTolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.editDeviceToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorMoveFirstItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorMovePreviousItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorMoveNextItem = new System.Windows.Forms.ToolStripButton();
@@ -897,7 +897,7 @@ namespace DORDANOR
             this.bindingNavigatorMoveLastItem,
             this.bindingNavigatorAddNewItem,
             this.bindingNavigatorDeleteItem,
-            this.editTolStripButton});
+            this.editDeviceToolStripButton});
             this.bindingNavigator.BindingSource = this.deviceBindingSource;
             this.bindingNavigator.MoveFirstItem = this.bindingNavigatorMoveFirstItem;
             this.bindingNavigator.MovePreviousItem = this.bindingNavigatorMovePreviousItem;
@@ -907,7 +907,7 @@ namespace DORDANOR
             this.bindingNavigator.DeleteItem = this.bindingNavigatorDeleteItem;
             this.bindingNavigator.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator.Name = "bindingNavigator";
-            this.editTolStripButton.Click += new System.EventHandler(this.editTolStripButton_Click);
+            this.editDeviceToolStripButton.Click += new System.EventHandler(this.editDeviceToolStripButton_Click);
             // 
             // bindingNavigator1
             // 
@@ -1756,7 +1756,7 @@ namespace DORDANOR
         private System.Windows.Forms.DataGridView resultDataGridView;
         private System.Windows.Forms.DataGridView allLogsDataGridView;
         private System.Windows.Forms.DataGridView allStocksDataGridView;
-        private System.Windows.Forms.ToolStripButton editTolStripButton;
+        private System.Windows.Forms.ToolStripButton editDeviceToolStripButton;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;

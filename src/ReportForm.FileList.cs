@@ -197,7 +197,7 @@ namespace DORDANOR
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void editTolStripButton_Click(object sender, EventArgs e)
+        private void editDeviceToolStripButton_Click(object sender, EventArgs e)
         {
             //讀取目前列
             ReportDataSet.DeviceRow row = GetCurrentDeviceRow();
@@ -304,7 +304,7 @@ namespace DORDANOR
             {
                 return;
             }
-            editTolStripButton_Click(sender, e);
+            editDeviceToolStripButton_Click(sender, e);
         }
         #endregion
 
@@ -383,7 +383,7 @@ namespace DORDANOR
                 ReportDataSet.SGroupRow grow = reportDataSet.SGroup.NewSGroupRow();
                 grow.GID = ctGID;
                 // GID 1 keeps the given name. Higher GIDs get the same "-GID" suffix rule for the
-                // reserved labels as in editTolStripButton_Click.
+                // reserved labels as in editDeviceToolStripButton_Click.
                 if (ctGID >= 2)
                 {
                     if ((ctString == Program.GetLang("pw_Default")) || (ctString == Program.GetLang("pw_NoSale")))
@@ -572,7 +572,7 @@ namespace DORDANOR
                     //判斷是否為新流水號
                     if (form.SG_New)
                     {
-                        // Same GID rule as in editTolStripButton_Click: the highest existing GID
+                        // Same GID rule as in editDeviceToolStripButton_Click: the highest existing GID
                         // plus one, and never below 2.
                         GID = 1;
                         //取得新 GID

@@ -241,7 +241,7 @@ namespace DORDANOR
             this.deptDataGridViewTextBoxColumn.HeaderText = Program.GetLang("pw_DeptNo");
             this.deptDataGridViewTextBoxColumn1.HeaderText = Program.GetLang("pw_DeptNo");
             this.DisplayColumn.HeaderText = Program.GetLang("pw_Expression");
-            this.editTolStripButton.Text = Program.GetLang("pw_Edit");
+            this.editDeviceToolStripButton.Text = Program.GetLang("pw_Edit");
             this.editToolStripButton.Text = Program.GetLang("pw_Edit");
             this.exeButton.Text = Program.GetLang("pw_Execute");
             this.exportButton.Text = Program.GetLang("pw_ExporttoExcelFile");

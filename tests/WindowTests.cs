@@ -180,7 +180,7 @@ namespace DORDANOR.Tests
             Ui.Click(Ui.Full, "bindingNavigatorAddNewItem5");
             Ui.Row(Ui.Full, "tableDataGridView", "MAC", "001122334455");
             Ui.Ok(f => Ui.Get<ComboBox>(f, "sGroupComboBox").SelectedValue = 2);
-            Ui.Click(Ui.Full, "editTolStripButton");
+            Ui.Click(Ui.Full, "editDeviceToolStripButton");
             Assert.AreEqual(2, Ui.Db().Device.FindByMAC("001122334455").GID);
             // The group that is now used can no longer be deleted.
             Ui.Row(Ui.Full, "sGroupDataGridView", "GID", 2);
