@@ -211,7 +211,7 @@ namespace DORDANOR
             this.bindingNavigatorDeleteItem3 = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigator3 = new System.Windows.Forms.BindingNavigator(this.components);
             this.editStock_ToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.ExcelSCV_ToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.ExcelCSV_ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorFilter = new System.Windows.Forms.ToolStripButton();
             this.FilterAdd_ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.clearIn_ToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -259,7 +259,7 @@ namespace DORDANOR
             this.expand_R_toolStripButton = new System.Windows.Forms.ToolStripButton();
             this.piecesInPackage_ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.editStock2_ToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.ExcelSCV2_ToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.ExcelCSV2_ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorMoveFirstItem8 = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorMovePreviousItem8 = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorMoveNextItem8 = new System.Windows.Forms.ToolStripButton();
@@ -978,7 +978,7 @@ namespace DORDANOR
             this.bindingNavigatorAddNewItem4,
             this.bindingNavigatorDeleteItem4,
             this.editStock_ToolStripButton,
-            this.ExcelSCV_ToolStripButton,
+            this.ExcelCSV_ToolStripButton,
             this.bindingNavigatorFilter,
             this.FilterAdd_ToolStripButton,
             this.clearIn_ToolStripButton,
@@ -997,7 +997,7 @@ namespace DORDANOR
             this.bindingNavigator4.Dock = System.Windows.Forms.DockStyle.Top;
             this.bindingNavigator4.Name = "bindingNavigator4";
             this.editStock_ToolStripButton.Click += new System.EventHandler(this.editStock_ToolStripButton_Click);
-            this.ExcelSCV_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV_ToolStripButton_Click);
+            this.ExcelCSV_ToolStripButton.Click += new System.EventHandler(this.ExcelCSV_ToolStripButton_Click);
             this.bindingNavigatorFilter.CheckOnClick = true;
             this.bindingNavigatorFilter.CheckedChanged += new System.EventHandler(this.bindingNavigatorFilter_CheckedChanged);
             this.FilterAdd_ToolStripButton.Visible = false;
@@ -1085,7 +1085,7 @@ namespace DORDANOR
             this.expand_R_toolStripButton,
             this.piecesInPackage_ToolStripButton,
             this.editStock2_ToolStripButton,
-            this.ExcelSCV2_ToolStripButton});
+            this.ExcelCSV2_ToolStripButton});
             this.bindingNavigator8.BindingSource = this.allStockbindingSource;
             this.bindingNavigator8.MoveFirstItem = this.bindingNavigatorMoveFirstItem8;
             this.bindingNavigator8.MovePreviousItem = this.bindingNavigatorMovePreviousItem8;
@@ -1099,7 +1099,7 @@ namespace DORDANOR
             this.expand_R_toolStripButton.Click += new System.EventHandler(this.expand_R_toolStripButton_Click);
             this.piecesInPackage_ToolStripButton.Click += new System.EventHandler(this.piecesInPackage_ToolStripButton_Click);
             this.editStock2_ToolStripButton.Click += new System.EventHandler(this.editStockSim_ToolStripButton_Click);
-            this.ExcelSCV2_ToolStripButton.Click += new System.EventHandler(this.ExcelSCV2_ToolStripButton_Click);
+            this.ExcelCSV2_ToolStripButton.Click += new System.EventHandler(this.ExcelCSV2_ToolStripButton_Click);
             // 
             // result_ToolStrip
             // 
@@ -1788,7 +1788,7 @@ namespace DORDANOR
         private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem3;
         private System.Windows.Forms.BindingNavigator bindingNavigator3;
         private System.Windows.Forms.ToolStripButton editStock_ToolStripButton;
-        private System.Windows.Forms.ToolStripButton ExcelSCV_ToolStripButton;
+        private System.Windows.Forms.ToolStripButton ExcelCSV_ToolStripButton;
         private System.Windows.Forms.ToolStripButton clearIn_ToolStripButton;
         private System.Windows.Forms.ToolStripButton clearSpoilage_ToolStripButton;
         private System.Windows.Forms.ToolStripButton clearSP_ToolStripButton;
@@ -1832,7 +1832,7 @@ namespace DORDANOR
         private System.Windows.Forms.ToolStripButton expand_R_toolStripButton;
         private System.Windows.Forms.ToolStripButton piecesInPackage_ToolStripButton;
         private System.Windows.Forms.ToolStripButton editStock2_ToolStripButton;
-        private System.Windows.Forms.ToolStripButton ExcelSCV2_ToolStripButton;
+        private System.Windows.Forms.ToolStripButton ExcelCSV2_ToolStripButton;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem8;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem8;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem8;

@@ -316,7 +316,7 @@ namespace DORDANOR {
         /// group stays selected once the data reloads. Cancel skips both the refresh and the
         /// restore.
         /// </summary>
-        private void editStock_fuc(ReportDataSet.SGroupRow drow) {
+        private void EditStock(ReportDataSet.SGroupRow drow) {
             if (drow == null) return;
             using (StockMultiItemForm f = new StockMultiItemForm(drow.GID)) {
                 int position = sGroupBindingSource.Position;
@@ -329,13 +329,13 @@ namespace DORDANOR {
 
         private void editStock_ToolStripButton_Click(object sender, EventArgs e) {
             ReportDataSet.SGroupRow drow = GetCurrentSGroupRow();
-            editStock_fuc(drow);
+            EditStock(drow);
         }
 
         /// <summary>
         /// Picks the group without using the current row. With multi-stock off it is always GID 1.
         /// With it on, the user chooses one; Cancel leaves drow null, and a GID with no row makes
-        /// FindByGID return null. Either way editStock_fuc then does nothing.
+        /// FindByGID return null. Either way EditStock then does nothing.
         /// </summary>
         private void editStockSim_ToolStripButton_Click(object sender, EventArgs e) {
             ReportDataSet.SGroupRow drow = null;
@@ -350,15 +350,15 @@ namespace DORDANOR {
                     }
                 }
             }
-            editStock_fuc(drow);
+            EditStock(drow);
         }
 
 
         /// <summary>
-        /// Spreadsheet stock import for one group. It follows the same rules as editStock_fuc: null
+        /// Spreadsheet stock import for one group. It follows the same rules as EditStock: null
         /// row is a no-op, and the position is restored only after an OK and refresh.
         /// </summary>
-        private void ExcelSCV_Click(ReportDataSet.SGroupRow drow) {
+        private void ImportExcelCSV(ReportDataSet.SGroupRow drow) {
             if (drow == null) return;
             using (StockExcelForm f = new StockExcelForm(drow.GID)) {
                 int position = sGroupBindingSource.Position;
@@ -371,9 +371,9 @@ namespace DORDANOR {
 
         }
 
-        private void ExcelSCV_ToolStripButton_Click(object sender, EventArgs e) {
+        private void ExcelCSV_ToolStripButton_Click(object sender, EventArgs e) {
             ReportDataSet.SGroupRow drow = this.GetCurrentSGroupRow();
-            ExcelSCV_Click(drow);
+            ImportExcelCSV(drow);
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace DORDANOR {
         /// multi-stock is off, otherwise the user's pick, with a negative SG_ID or Cancel ending
         /// without an import.
         /// </summary>
-        private void ExcelSCV2_ToolStripButton_Click(object sender, EventArgs e) {
+        private void ExcelCSV2_ToolStripButton_Click(object sender, EventArgs e) {
             ReportDataSet.SGroupRow drow = null;
             if (!Properties.Settings.Default.gen_MultiStock) {
                 drow = reportDataSet.SGroup.FindByGID(1);
@@ -393,7 +393,7 @@ namespace DORDANOR {
                     }
                 }
             }
-            ExcelSCV_Click(drow);
+            ImportExcelCSV(drow);
 
         }
 

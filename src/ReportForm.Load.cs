@@ -29,8 +29,8 @@ namespace DORDANOR
             // same in every language.
             log_ToolStripLabel.Text = Program.GetLang("pw_Report") + ": " + Program.GetLang("pw_DeviceLogs");
             stock_ToolStripLabel.Text = Program.GetLang("pw_Report") + ": " + Program.GetLang("pw_Stock");
-            ExcelSCV_ToolStripButton.Text = Program.GetLang("pw_ExcelCSVImport");
-            ExcelSCV2_ToolStripButton.Text = Program.GetLang("pw_ExcelCSVImport");
+            ExcelCSV_ToolStripButton.Text = Program.GetLang("pw_ExcelCSVImport");
+            ExcelCSV2_ToolStripButton.Text = Program.GetLang("pw_ExcelCSVImport");
             this.Text = Program.GetLang("pw_Report");
             // The form always opens with the right-hand panel of MF_SplitContainer collapsed and
             // the shrink strip hidden, whatever layout was used before.
