@@ -553,9 +553,9 @@ namespace DORDANOR
 
                 string szWCount_Unit = string.Empty;
                 string szWWeight_Unit = string.Empty;
-                foreach (ReportDataSet.ResultLogsRow rconsR in this.reportDataSet.ResultLogs)
+                foreach (ReportDataSet.ResultLogsRow resultR in this.reportDataSet.ResultLogs)
                 {
-                    DORDANORDataSet.UnitRow unitR = this.dordanorDataSet.Unit.FindByUnitID(rconsR.Unit);
+                    DORDANORDataSet.UnitRow unitR = this.dordanorDataSet.Unit.FindByUnitID(resultR.Unit);
                     if (unitR != null)
                     {
                         if (unitR.Punit == 1) // 1:Weight
@@ -564,13 +564,13 @@ namespace DORDANOR
                             {
                                 szWWeight_Unit = unitR.Name;
                                 dWWeight = unitR.Pack;
-                                rconsR.Weight = rconsR.Amount;
-                                rconsR.Count = 0;
+                                resultR.Weight = resultR.Amount;
+                                resultR.Count = 0;
                             }
                             else
                             {
-                                rconsR.Weight = rconsR.Amount * unitR.Pack / dWWeight;
-                                rconsR.Count = 0;
+                                resultR.Weight = resultR.Amount * unitR.Pack / dWWeight;
+                                resultR.Count = 0;
                             }
                         }
                         else
@@ -579,13 +579,13 @@ namespace DORDANOR
                             {
                                 szWCount_Unit = unitR.Name;
                                 dWCount = unitR.Pack;
-                                rconsR.Count = rconsR.Amount;
-                                rconsR.Weight = 0;
+                                resultR.Count = resultR.Amount;
+                                resultR.Weight = 0;
                             }
                             else
                             {
-                                rconsR.Count = rconsR.Amount * unitR.Pack / dWCount;
-                                rconsR.Weight = 0;
+                                resultR.Count = resultR.Amount * unitR.Pack / dWCount;
+                                resultR.Weight = 0;
                             }
                         }
                     }
@@ -626,9 +626,9 @@ namespace DORDANOR
                     new ReportParameter("Title", szaTitle)
                 };
 
-                using (OleDbConnection conna = new OleDbConnection(Properties.Settings.Default.ReportConnectionString))
+                using (OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.ReportConnectionString))
                 {
-                    copyPUtable(conna);
+                    copyPUtable(conn);
                 }
 
 

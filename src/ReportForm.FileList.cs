@@ -523,7 +523,7 @@ namespace DORDANOR
         /// <param name="e"></param>
         private void allDefaultStock_Button_Click(object sender, System.EventArgs e)
         {
-            bool updata = false;
+            bool update = false;
             foreach (ListViewItem item in listView.Items)
             {
                 if ((item.SubItems[2].Text == Program.GetLang("pw_Unattached")) && (item.SubItems[1].Text.Length != 0))
@@ -534,11 +534,11 @@ namespace DORDANOR
                     // Check only after the status text has been refreshed; while column 2 still
                     // reads unattached, listView_ItemCheck turns the check back off.
                     item.Checked = true;
-                    updata = true;
+                    update = true;
                 }
             }
             // The report is refreshed once more after the whole batch.
-            if (updata)
+            if (update)
             {
                 DataSet_Update("Report");
             }
@@ -674,8 +674,8 @@ namespace DORDANOR
         /// <param name="fileName"></param>
         void Addfile(string fileName)
         {
-            string inName = "", inCategory = "", inMachineNo = "", inPID = "", inDesc = "", inStyle = "";
-            GetInfo(fileName, out inCategory, out inMachineNo, out inName, out inPID, out inDesc, out inStyle);
+            string hostName, hostInfo, firmwareVersion, uploadTime, mac, formatVersion;
+            GetInfo(fileName, out hostName, out hostInfo, out firmwareVersion, out uploadTime, out mac, out formatVersion);
 
             // A file whose full path (column 7) is already listed is skipped. GetInfo still runs
             // for it first.
@@ -686,16 +686,16 @@ namespace DORDANOR
                     return;
                 }
             }
-            // Column order: file name, description/device key, status, category, machine number,
-            // name, PID, full path. Other methods rely on these indexes.
+            // Column order: file name, MAC, stock table, host name, host info, firmware version,
+            // upload time, full path. Other methods rely on these indexes.
             ListViewItem item = new ListViewItem(new string[] {                 
                 Path.GetFileName(fileName),
-		        inDesc,
+		        mac,
                 GetTableTypeText_Un(),
-                inCategory,
-                inMachineNo,
-                inName,
-                inPID,
+                hostName,
+                hostInfo,
+                firmwareVersion,
+                uploadTime,
                 fileName});
             UpdateTableTypeText(item,true);
             // Checked is set before the item joins listView, so listView_ItemCheck does not run

@@ -123,7 +123,7 @@ namespace DORDANOR
         /// </summary>
         public bool mf_Docked = false;
 
-        public void DataSet_Refresh_DoAll(bool fucosed, bool always = false)
+        public void DataSet_Refresh_DoAll(bool focused, bool always = false)
         {
             // When docked, visible panels refresh whether or not the form is focused. Panel1 holds
             // Report, Unit and PLU, and Panel2 holds Report_Dock.
@@ -140,7 +140,7 @@ namespace DORDANOR
                     DataSet_Refresh_Do("Report_Dock", always);
                 }
             }
-            else if (fucosed)
+            else if (focused)
             {
                 DataSet_Refresh_Do("Report", always);
                 DataSet_Refresh_Do("Unit", always);
