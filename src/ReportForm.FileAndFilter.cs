@@ -151,7 +151,6 @@ namespace DORDANOR
         private void OpenFromFile(string fileName)
         {
             string szMAC, szHostName, szHostInfo, szFirmwareVersion, szUploadTime, szFormatVersion;
-            szMAC = szHostName = szHostInfo = szFirmwareVersion = szUploadTime = szFormatVersion = string.Empty;
             GetInfo(fileName, out szHostName, out szHostInfo, out szFirmwareVersion, out szUploadTime, out szMAC, out szFormatVersion);
 
             if (szMAC.Length == 0) return;
@@ -159,7 +158,7 @@ namespace DORDANOR
             ReportDataSet.DeviceRow drD = this.reportDataSet.Device.FindByMAC(szMAC);
             if (drD == null) return;
 
-            drD.Name = "★" + szHostName + "★" + szHostInfo + "★" + szFirmwareVersion.ToString();
+            drD.Name = "★" + szHostName + "★" + szHostInfo + "★" + szFirmwareVersion;
             this.deviceTableAdapter.Update(this.reportDataSet.Device);
 
             ReportDataSet.SGroupRow srS = this.reportDataSet.SGroup.FindByGID(drD.GID);
@@ -282,7 +281,7 @@ namespace DORDANOR
                             DataRow[] drs = this.reportDataSet.Log.Select(string.Format("[MAC] = '{0}' AND [FID] = {1}", szMAC, rlN.FID));
                             if (drs.Length != 0)
                             {
-                                if ((DateTime)drs[0].ItemArray[3] != (DateTime)rlN.ItemArray[3])
+                                if (((ReportDataSet.LogRow)drs[0]).DateTime != rlN.DateTime)
                                 {
                                     UploadReport_Log_Error(Program.GetLang("pw_Collision") + ": FID = " + rlN.FID
                                                             + ", " + string.Format(Program.GetLang("pw_cInfo_SingleDevice2"), szMAC));
@@ -632,12 +631,10 @@ namespace DORDANOR
                 }
 
 
-                LocalReport report1 = this.reportViewer2.LocalReport;
-                report1.SetParameters(param);
+                this.reportViewer2.LocalReport.SetParameters(param);
                 this.reportViewer2.RefreshReport();
 
-                LocalReport report2 = this.reportViewer1.LocalReport;
-                report2.SetParameters(param);
+                this.reportViewer1.LocalReport.SetParameters(param);
                 this.reportViewer1.RefreshReport();
             }
             finally
@@ -715,7 +712,7 @@ namespace DORDANOR
         private string GetFilter()
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("[Device].GID >= 1");
+            sb.Append("[Device].GID >= 1");
 
             for (int i = 0; i < this.exprBindingSource.Count; i++)
             {
@@ -751,9 +748,7 @@ namespace DORDANOR
 
             if (exprRow.Op == "BETWEEN")
             {
-                return string.
-                                Format(
-                                    "{0} BETWEEN {1} AND {2}", exprRow.Field, exprRow.Expr1, exprRow.Expr2);
+                return string.Format("{0} BETWEEN {1} AND {2}", exprRow.Field, exprRow.Expr1, exprRow.Expr2);
             }
             else
             {
@@ -766,7 +761,7 @@ namespace DORDANOR
 
         private void exprDataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == DisplayColumn.Index)
                 this.editToolStripButton_Click(sender, e);
         }
 

@@ -273,8 +273,7 @@ namespace DORDANOR {
         /// alone, so the top pane never gets a distance of 10 or less.
         /// </summary>
         private void splitContainer6_SizeChanged(object sender, EventArgs e) {
-            System.Drawing.Size s = splitContainer6.Size;
-            if (s.Height > 210) {
+            if (splitContainer6.Size.Height > 210) {
                 splitContainer6.SplitterDistance = splitContainer6.Size.Height - 200;
             }
         }

@@ -42,10 +42,6 @@ namespace DORDANOR
                     Settings.Default.Save();
                     serialPort.BaudRate = tempBaudRate;
                 }
-                else
-                {
-                    tempBaudRate = Settings.Default.serailBaudRate;
-                }
 
                 string encoding, newEncoding;
 
@@ -292,7 +288,6 @@ namespace DORDANOR
                     string beforeRecvData, afterRecvData;
                     string cmd;
                     int i;
-                    afterRecvData = "";
                     try // serial: send command
                     {
                         // Re-check, or a device with no FIDed yet, requests from FID 1. Otherwise
@@ -304,7 +299,7 @@ namespace DORDANOR
                         }
                         else
                         {
-                            cmd = "UPL\tREP\t" + (devRow.FIDed).ToString() + "\t";
+                            cmd = "UPL\tREP\t" + devRow.FIDed.ToString() + "\t";
                         }
 
                         afterRecvData = "";
@@ -456,7 +451,7 @@ namespace DORDANOR
                                         DataRow[] whereExistedRow = reportDataSet.Log.Select(string.Format("[MAC] = '{0}' AND [FID] = {1}", device_MAC, logRow.FID));
                                         if (whereExistedRow.Length != 0)
                                         {
-                                            if ((DateTime)whereExistedRow[0].ItemArray[3] == (DateTime)logRow.ItemArray[3])
+                                            if (((ReportDataSet.LogRow)whereExistedRow[0]).DateTime == logRow.DateTime)
                                             {
                                                 // A matching MAC, FID and timestamp means this
                                                 // record is already stored. Its RES and REE lines
@@ -560,7 +555,6 @@ namespace DORDANOR
                                                         // Request the PLU from the device
                                                         string cmdPLU = string.Format("UPL\tPLU\t{0}\t", newLogItem.PLU);
                                                         serialPort.WriteLine(cmdPLU);
-                                                        int k = 0;
 
                                                         while (true)
                                                         {
@@ -575,7 +569,6 @@ namespace DORDANOR
                                                             }
                                                             if (resp[0] == "PLU")
                                                             {
-                                                                k++;
                                                                 pluRow = localDataSet.PLU.NewPLURow();
                                                                 try
                                                                 {
@@ -687,7 +680,6 @@ namespace DORDANOR
                 serialPort.Close();
                 Cursor.Current = Cursors.Default;
             }
-            return;
         }
 
         #endregion
@@ -788,7 +780,7 @@ namespace DORDANOR
             else
             {
                 DataRow[] devRows = reportDataSet.Device.Select(string.Format("[GID] = '{0}'", grpRow.GID));
-                bindingNavigatorDeleteItem5.Enabled = (devRows.Length == 0 ? true : false);
+                bindingNavigatorDeleteItem5.Enabled = devRows.Length == 0;
             }
         }
 
@@ -951,11 +943,9 @@ namespace DORDANOR
 
             if (grpRow != null)
             {
-                ReportDataSet.StockRow[] stkRows;
-                stkRows = grpRow.GetStockRows();
-                foreach (ReportDataSet.StockRow stkRow in stkRows)
+                foreach (ReportDataSet.StockRow stkRow in grpRow.GetStockRows())
                 {
-                    if (stkRow.Sped == true)
+                    if (stkRow.Sped)
                     {
                         visible = true;
                         break;
