@@ -202,9 +202,9 @@ namespace DORDANOR
                         }
                     }
 
-                    for (int aa = 0; aa < strs.Length; aa++)
+                    for (int i = 0; i < strs.Length; i++)
                     {
-                        string str1 = strs[aa];
+                        string str1 = strs[i];
                         string[] saColData = str1.Split('\t');
                         if (saColData[0] == "DORDANOR" && saColData[1] == "VER")
                         {
@@ -239,7 +239,7 @@ namespace DORDANOR
                         {
                             try
                             {
-                                int iFID = Program.ParseInt(saColData[7]);
+                                _ = Program.ParseInt(saColData[7]);
                             }
                             catch (IndexOutOfRangeException)
                             {
